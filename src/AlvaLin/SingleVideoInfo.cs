@@ -1,0 +1,104 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Xml.Serialization;
+
+#endregion
+
+namespace AlvaLin
+{
+    #region
+
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+
+    #endregion
+
+    public class SingleVideoInfo : AbstractInfo
+    {
+        #region Constructors And Destructors
+
+        public SingleVideoInfo()
+        {
+        }
+
+        #endregion
+
+        #region Public Methods And Operators
+
+        public void AddVideoLinkInfo(QualityInfo info)
+        {
+        }
+
+        public override bool CanHasManyDifferentVideos()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Overloads rather than overrides the base CopyTo, so a call through a reference typed as
+        /// AbstractInfo runs the base version.
+        /// </summary>
+        public void CopyTo(SingleVideoInfo singleVideoInfo)
+        {
+        }
+
+        public override string GetUrlType()
+        {
+            return null;
+        }
+
+        public override void Visit(IInfoVisitor visitor)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+        
+        /// <summary>
+        /// Private, so XmlSerializer does not write it itself.
+        /// </summary>
+        private List<QualityInfo> m_videoLink;
+
+        public bool AllowEmbed;
+
+        public bool canUseFFMpegDetect;
+
+        public bool IsCopyrightVideo;
+
+        /// <summary>
+        /// Both attributes are needed: NonSerialized skips binary serialization and XmlIgnore skips
+        /// XML, so these fields come back null after either.
+        /// </summary>
+        [NonSerialized]
+        [XmlIgnore]
+        public List<string> Keywords;
+
+        public DateTime m_date;
+
+        [NonSerialized]
+        [XmlIgnore]
+        public string m_description;
+
+        public long m_duration;
+
+        public int m_views;
+
+        [NonSerialized]
+        [XmlIgnore]
+        public Bitmap PreviewBitmap;
+
+        public string SourcePage;
+
+        public List<QualityInfo> VideoLink
+        {
+            get { return null; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.CompilerServices;
+
+namespace DictionaryEntries
+{
+  /// <summary>
+  /// One named entry whose key and value can both be replaced.
+  /// </summary>
+  internal interface IKeyValueEntry
+  {
+    string Key { get; }
+
+    [SpecialName]
+    void SetKey(string p0);
+
+    object Value { get; }
+
+    [SpecialName]
+    void SetValue(object p0);
+  }
+}

@@ -1,0 +1,28 @@
+using System.Xml.XPath;
+using AlvaLin;
+
+namespace ValriNo.SupportedSite
+{
+    /// <summary>
+    /// Site handler for LiveLeak pages; Parse turns fetched page data into an AbstractInfo.
+    /// </summary>
+    public class LiveLeak : AbstractSite
+    {
+        public override SiteID SiteID
+        {
+            get
+            {
+                return SiteID.LiveLeak;
+            }
+        }
+
+        public LiveLeak()
+        {
+        }
+
+        public override AbstractInfo Parse(AbstractSite.PageData page)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Net;
+using System.Xml.Linq;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using AlvaLin;
+
+namespace ValriNo.SupportedSite
+{
+    public class Pideo : AbstractSite
+    {
+        /// <summary>
+        /// Returns the Location header of the service's reply. Returns null when that header is
+        /// absent or when anything in the request throws.
+        /// </summary>
+        private string GetMp3DownloadUrl(string p)
+        {
+            string s;
+            try
+            {
+                // A page address ending in ?v=abc&t=5 gives the body get_mp3fileabc. Other
+                // addresses send only the prefix.
+                string postdata = "get_mp3file";
+                if (Regex.Match(p, "http://pideo.fm/mp3files/", RegexOptions.IgnoreCase).Success)
+                    postdata += Regex.Match(p, "\\?v=(?<1>[^&/\\\\'\";<>\\n\\r\\s#]+)").Groups[1].Value;
+                HttpWebResponse wb = POST("http://www.convertmp3.io/get_mp3file", postdata, p);
+                s = wb.Headers["location"];
+            }
+            catch(Exception)
+            {
+                return null;
+            }
+            return s;
+        }
+
+        public Pideo()
+        {
+            
+        }
+
+        public override AlvaLin.SiteID SiteID { get { return AlvaLin.SiteID.Pideo; } }
+
+        /// <summary>
+        /// The page must be well-formed XML with a title element under the root, or this throws.
+        /// </summary>
+        public override AlvaLin.AbstractInfo Parse(PageData page)
+        {
+            SingleInfo info = new SingleInfo();
+            XElement xml = XElement.Parse(page.Page);
+            info.Title = xml.Element("title").Value;
+            if (info.BestDownloadUri == null)
+            {
+                string url = GetMp3DownloadUrl(page.URL);
+                if (url != null)
+                    info.BestDownloadUri = new Uri(url);
+            }
+            page.AbstractInfo = info;
+            return info;
+        }
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using AlvaLin;
+using System.Net;
+using System.Text.RegularExpressions;
+using SupportedSite.SitesCommon;
+
+namespace ValriNo.SupportedSite
+{
+  public class VKontakte : AbstractSite
+  {
+    public override bool MandatoryLogin { get { return true; } }
+    public override SiteID SiteID
+    {
+      get { return SiteID.VKontakte; }
+    }
+    public VKontakte()
+    {
+    }
+    public VKontakte(IHttpOperations operations)
+    {
+      _httpOperations = operations;
+    }
+    public override bool Login(string url)
+    {
+      var siteLogin = DIAppContext.Container.GetInstance<ISiteLogin>();
+      if (siteLogin == null)
+      {
+        return false;
+      }
+      else
+      {
+        return siteLogin.FBLogin(url);
+      }      
+    }
+    public override bool LoginInfoExists()
+    {
+      return File.Exists(Folders.MyDocuments + "VKLogin.txt");
+    }
+    public override AbstractInfo Parse(PageData page)
+    {
+      // Token and TokenStack are kept on the instance for later signature decoding.
+      Token = GetToken(page.Content);
+      TokenStack = GetTokenStack(page.Content);      
+      var info = new MultipleVideoInfo();
+      info.SiteName = SiteID.ToString();
+      info.SiteID = SiteID;
+      info.Url = page.Url;
+      info.ContainerInfoType = ContainerInfoType.Playlist;
+      return info;
+    }
+    private static readonly List<string> FlashvarsRegexes;
+    /// <summary>
+    /// Patterns are tried in this order, and the first that yields a stack wins.
+    /// </summary>
+    static VKontakte()
+    {
+      var regexStrings = new List<string>();
+      regexStrings.Add(Resources.FlashvarsRegex1);
+      regexStrings.Add(Resources.FlashvarsRegex2);
+      regexStrings.Add(Resources.FlashvarsRegex3);
+      regexStrings.Add(Resources.FlashvarsRegex4);
+      FlashvarsRegexes = regexStrings;
+    }
+    public uint Process(PageData page, SingleVideoInfo videoInfo)
+    {
+      JObject flashvars = TryExtractFlashvarsFromPage(page);
+      if (flashvars == null)
+      {
+        return 0;
+      }
+      var json_url = flashvars["json_url"];
+      if (json_url == null)
+      {
+        return 0;
+      }
+      var jsonReq = (HttpWebRequest)WebRequest.Create(json_url.Value<string>());
+      jsonReq.Method = "POST";
+      jsonReq.UserAgent = HttpUtils.UserAgent;
+      // Declares an empty body, so the POST is sent without writing a request stream.
+      jsonReq.ContentLength = 0;
+      try
+      {
+        var jsonResp = (HttpWebResponse)jsonReq.GetResponse();
+        var jsonStreams = new StreamReader(jsonResp.GetResponseStream());
+        var json = JObject.Parse(jsonStreams.ReadToEnd());
+        // Only flashvars keys exactly three characters long count as qualities, one entry each;
+        // key "720" reads "url720" from the JSON reply, else from flashvars, and gives "720P".
+        foreach (var o in from pair in flashvars where (pair.Key.Length == 3) select pair)
+        {
+          var vurl = json["url" + o.Key] ?? flashvars["url" + o.Key];
+          var nxtVideoInfo = videoInfo.CreateNextVideoInfo();
+          nxtVideoInfo.Name = json.Value<string>("md_title");
+          nxtVideoInfo.HomepageUrl = page.Url;
+          string s = vurl.Value<string>();
+          string s1 = EmbeddedMP4Parser.TryExtractMP4Url(s);
+          if (!string.IsNullOrEmpty(s1))
+          {
+            s = s1;
+          }
+          nxtVideoInfo.PlaylistItemUrl = s;
+          nxtVideoInfo.VideoResolution = QualityStringToPixels(o.Key + "P");
+        }
+      }
+      catch (WebException)
+      {
+        return 0;
+      }
+      return 0;
+    }
+    readonly IHttpOperations _httpOperations;
+		private static MatchEvaluator _matchEvaluator;
+    private List<string> ExtractVideoUrls(string jsonStr)
+    {
+      var videoUrls = new List<string>();
+      var jsonObj = JObject.Parse(jsonStr);
+      AssertJsonValid(jsonObj);
+      if (jsonObj["sources"] != null)
+      {
+        TryAddKnownJsonProperties(jsonObj["sources"], videoUrls);
+        // Even with "sources", the else-if URLs are still read from the root object.
+        TryAddElseIfUrls(jsonObj, videoUrls);
+        return videoUrls;
+      }      
+      TryAddKnownJsonProperties(jsonObj, videoUrls);
+      TryAddElseIfUrls(jsonObj, videoUrls);
+      return videoUrls;
+    }
+    private string DecipherSignature(string sig)
+    {
+      if (Token == null)
+      {
+        return null;
+      }
+      string quality = GetQualitySignature(sig, TokenStack);
+      if (string.IsNullOrEmpty(quality))
+      {
+        WriteNote(Resources.InvalidVkUrl);        
+        return null;
+      }
+      try
+      {
+        var decipher = new SignatureDecipher();
+        // The result is the quality signature followed by the decoded signature.
+        return quality + decipher.Decode(sig);
+      }
+      catch (InvalidOperationException ex)
+      {
+        Log.Write(LogLevel.Warn, () => string.Format(Resources.SigDecipherError, ex.Message));        
+        return null;
+      }
+    }
+    private List<string> ExtractTokenStack(JObject flashvars)
+    {
+      var flashStr = flashvars.ToString();
+      foreach (var regexStr in FlashvarsRegexes)
+      {
+        var match = Regex.Match(flashStr, regexStr, RegexOptions.Multiline);
+        if (!match.Success)
+        {
+          continue;
+        }
+        var token = match.Groups[0].Value;
+        if (string.IsNullOrEmpty(token))
+        {
+          continue;
+        }
+        // Token keeps this match even when its stack is rejected and a later pattern is tried.
+        Token = token;
+        // The +1 skips one character after the token; a token at index 10 with length 5 gives 16.
+        var bgn = flashStr.IndexOf(token) + token.Length + 1; //Find first index pos after token
+        var end = flashStr.IndexOf(Resources.ShortVideoStackEnd);
+        // Stops two characters before the end marker; a missing marker makes end -3, which the
+        // check below rejects.
+        end -= 2;
+        if (bgn < 0 || end < 0 || end <= bgn)
+        {
+          continue;
+        }
+        var stack = flashStr.Substring(bgn, end - bgn);
+        if (string.IsNullOrEmpty(stack))
+        {
+          continue;
+        }
+        return stack.Split(',').ToList();
+      }
+      WriteNote(Resources.NotificationVkDefaultToFlashvarStackMessage);
+      return null;
+    }
+  }
+}

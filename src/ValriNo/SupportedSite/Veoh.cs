@@ -1,0 +1,20 @@
+using AlvaLin;
+using SupportedSite.SitesCommon;
+
+namespace ValriNo.SupportedSite
+{
+	public class Veoh : AbstractSite
+	{
+		/// <summary>
+		/// Ties this parser to its own entry in SiteID.
+		/// </summary>
+		public override SiteID SiteID { get { return SiteID.Veoh; } }
+
+		public Veoh() { }
+
+		public override AbstractInfo Parse(PageData page)
+		{
+			return null;
+		}
+	}
+}

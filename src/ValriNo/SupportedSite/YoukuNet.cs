@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Json;
+
+using AlvaLin;
+using ValriNo.Util;
+
+namespace ValriNo.SupportedSite
+{
+    public partial class YoukuNet : AbstractSite
+    {
+        public override SiteID SiteID { get { return SiteID.Youku; } }
+    }
+
+    public partial class YoukuNet
+    {
+        private PageData pageData;
+        private FullEpisodeInfo episodeInfo;
+        private string infoText;
+        private YoukuResponse playList;
+        private readonly Detector detector;
+
+        /// <summary>
+        /// Member names match the play list's keys, so renaming a property does not change the
+        /// mapping.
+        /// </summary>
+        [DataContract]
+        private class YoukuResponse
+        {
+            [DataContract]
+            public class VideoData
+            {
+                [DataContract]
+                public class SegmentList
+                {
+                    [DataContract]
+                    public class SegmentInfo
+                    {
+                        [DataMember(Name = "k")]
+                        public string Key { get; set; }
+
+                        /// <summary>
+                        /// Seconds and the stream sizes are kept as strings, so they must be parsed
+                        /// before any arithmetic.
+                        /// </summary>
+                        [DataMember(Name = "seconds")]
+                        public string Seconds { get; set; }
+                    }
+
+                    [DataMember(Name = "flv")]
+                    public System.Collections.Generic.IList<SegmentInfo> Flv { get; set; }
+
+                    [DataMember(Name = "mp4")]
+                    public System.Collections.Generic.IList<SegmentInfo> Mp4 { get; set; }
+                }
+
+                [DataContract]
+                public class StreamFileIds2
+                {
+                    [DataMember(Name = "flv")]
+                    public string Flv { get; set; }
+
+                    [DataMember(Name = "mp4")]
+                    public string Mp4 { get; set; }
+                }
+
+                [DataContract]
+                public class StreamSizes2
+                {
+                    [DataMember(Name = "flv")]
+                    public string FlvSize { get; set; }
+
+                    [DataMember(Name = "mp4")]
+                    public string Mp4Size { get; set; }
+                }
+
+                [DataMember(Name = "seed")]
+                public string Seed { get; set; }
+
+                [DataMember(Name = "segs")]
+                public SegmentList Segments { get; set; }
+
+                [DataMember(Name = "streamfileids")]
+                public StreamFileIds2 StreamFileIds { get; set; }
+
+                [DataMember(Name = "streamsizes")]
+                public StreamSizes2 StreamSizes { get; set; }
+
+                // 视频的标题
+                [DataMember(Name = "title")]
+                public string Title { get; set; }
+            }
+
+            [DataMember(Name = "data")]
+            public System.Collections.Generic.IList<VideoData> Data { get; set; }
+        }
+
+        /// <summary>
+        /// A new array is returned on each call, so a caller can change it without affecting other
+        /// callers.
+        /// </summary>
+        private string[] GetFormatNames()
+        {
+            return new string[] { "flvhd", "mp4hd", "mp4hd2", "mp4hd3" };
+        }
+
+        private string[][] formatTable;
+
+        private string[] formatIds;
+
+        private string playListUrl;
+
+        private string pageUrl;
+
+        private SingleVideoInfo[] videoInfos;
+
+        private string[] seeds;
+
+        private string[] fileIds;
+
+        private readonly Regex tagRegex = new Regex(@"s*(?:<|/)(?:div|td)s[^>]yHPSu74dJbf4sVDLpLP(PnV73s3RHE|xpXk7FBSqvQV7|gv8iaA|rown)?(?:\|:|}|/>|\|}ps*|\|<|/)", RegexOptions.Compiled);
+
+        private void SetPageUrl(string a)
+        {
+            pageUrl = a;
+            playListUrl = "http://[:http://player.html5.youku.com/player/getFlvPath/sid/_00/st/册丰语]/sid/_00/st/册丰语";
+
+            // Without "id_" in the address, playListUrl keeps its base value and nothing is
+            // appended.
+            int dIx = a.LastIndexOf("id_");
+            if (dIx < 0) return;
+            // Appends everything after "id_", including any ".html" suffix or query.
+            playListUrl += a.Substring(dIx + 3);
+            int subl = a.IndexOf("/v_show/id_");
+            if (subl == dIx - 10)
+            {
+                subl = a.IndexOf(".html", subl);
+                if (subl < 0) subl = a.Length;
+                playListUrl += a.Substring(dIx + 13);
+            }
+        }
+
+        /// <summary>
+        /// The order matters: ReadPlayList fetches from playListUrl, which SetPageUrl builds, and
+        /// both Build steps read playList. The result is whatever BestPossibleQuality holds after
+        /// them.
+        /// </summary>
+        public override AbstractInfo Parse(PageData page)
+        {
+            this.InitializeFormats();
+            this.SetPageUrl(page.url);
+
+            playList = this.ReadPlayList();
+
+            this.BuildQualities();
+            this.BuildSegments();
+
+            return this.BestPossibleQuality;
+        }
+
+        private void AdjustCdnUrl()
+        {
+            // Assumes seeds holds at least one entry; an empty array throws here.
+            int vIx = seeds[0].IndexOf("&vid=");
+            if (vIx >= 0)
+            {
+                vIx = seeds[0].IndexOf('&', vIx + 5);
+                if (vIx >= 0)
+                {
+                    playListUrl = "http://v.youku.com" + playListUrl.Substring(vIx);
+                }
+            }
+        }
+
+        private void SetFallbackQuality()
+        {
+            // Uses the flvhd format with playListUrl as the least quality, so a FormatInfo is
+            // still produced for the page.
+            var minQ = new QualityInfo(playListUrl, FormatType.flvhd, true);
+            this.BestPossibleQuality = new FormatInfo(pageUrl, minQ);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using XmlNodeModel;
+
+
+namespace XmlElementModels
+{
+  /// <summary>
+  /// Element node that can add children and read attribute values.
+  /// </summary>
+  internal interface IXmlElement : IXmlNode
+  {
+    void AddChild(IXmlNode p0);
+
+    string GetAttributeValue(string p0);
+  }
+}
