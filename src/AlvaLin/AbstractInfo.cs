@@ -60,6 +60,12 @@ namespace AlvaLin
 
         public void CopyTo(AbstractInfo info)
         {
+            info.m_url = m_url;
+            info.m_redirectUrl = m_redirectUrl;
+            info.m_siteID = m_siteID;
+            info.m_title = m_title;
+            info.m_thumbnail = m_thumbnail;
+            info.m_videoID = m_videoID;
         }
 
         public abstract string GetUrlType();

@@ -1,4 +1,3 @@
-using ValriNo.DetectorHelper;
 using FMMediaSourceLib;
 
 namespace AlvaLin

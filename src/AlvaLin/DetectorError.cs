@@ -15,7 +15,7 @@ namespace AlvaLin
 
 		public static implicit operator DetectorError(uint code)
 		{
-			return default(DetectorError);
+			return new DetectorError { m_error = code };
 		}
 	}
 }

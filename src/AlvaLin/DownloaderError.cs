@@ -27,7 +27,7 @@ namespace AlvaLin
 		/// </summary>
 		public static implicit operator DownloaderError(uint code)
 		{
-			return default(DownloaderError);
+			return new DownloaderError { m_error = code };
 		}
 
 		public DownloaderError()

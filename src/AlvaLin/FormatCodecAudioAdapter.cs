@@ -31,7 +31,7 @@ namespace AlvaLin
 
 		public int Type;
 
-		public ChannelLayout ChannelLayout;
+		public FM_ChannelLayout ChannelLayout;
 
 		public FormatCodecAudioAdapter()
 		{

@@ -31,6 +31,7 @@ namespace AlvaLin
 
         public override void Visit(IInfoVisitor visitor)
         {
+            visitor.Visit(this);
         }
 
         #endregion

@@ -33,6 +33,7 @@ namespace AlvaLin
 
         public override void Visit(IInfoVisitor visitor)
         {
+            visitor.Visit(this);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace AlvaLin
 
         public static implicit operator ParserError(uint code)
         {
-			return null;
+			return new ParserError { m_error = code };
         }
     }
 }

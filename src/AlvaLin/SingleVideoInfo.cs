@@ -25,12 +25,21 @@ namespace AlvaLin
         {
         }
 
+        public SingleVideoInfo(string url, QualityInfo quality)
+        {
+            m_url = url;
+            AddVideoLinkInfo(quality);
+        }
+
         #endregion
 
         #region Public Methods And Operators
 
         public void AddVideoLinkInfo(QualityInfo info)
         {
+            if (m_videoLink == null)
+                m_videoLink = new List<QualityInfo>();
+            m_videoLink.Add(info);
         }
 
         public override bool CanHasManyDifferentVideos()
@@ -44,6 +53,18 @@ namespace AlvaLin
         /// </summary>
         public void CopyTo(SingleVideoInfo singleVideoInfo)
         {
+            base.CopyTo(singleVideoInfo);
+            singleVideoInfo.m_videoLink = m_videoLink == null ? null : new List<QualityInfo>(m_videoLink);
+            singleVideoInfo.AllowEmbed = AllowEmbed;
+            singleVideoInfo.canUseFFMpegDetect = canUseFFMpegDetect;
+            singleVideoInfo.IsCopyrightVideo = IsCopyrightVideo;
+            singleVideoInfo.Keywords = Keywords;
+            singleVideoInfo.m_date = m_date;
+            singleVideoInfo.m_description = m_description;
+            singleVideoInfo.m_duration = m_duration;
+            singleVideoInfo.m_views = m_views;
+            singleVideoInfo.PreviewBitmap = PreviewBitmap;
+            singleVideoInfo.SourcePage = SourcePage;
         }
 
         public override string GetUrlType()
@@ -53,6 +74,7 @@ namespace AlvaLin
 
         public override void Visit(IInfoVisitor visitor)
         {
+            visitor.Visit(this);
         }
 
         #endregion
@@ -96,7 +118,7 @@ namespace AlvaLin
 
         public List<QualityInfo> VideoLink
         {
-            get { return null; }
+            get { return m_videoLink; }
         }
 
         #endregion

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using AlvaLin;
 using ValriNo;
-using SmartDownloader.Languages;
 
 namespace SupportedSite
 {
@@ -12,7 +11,7 @@ namespace SupportedSite
         {
             get
             {
-                return SiteID.Undefine;
+                return SiteID.URL_FILE;
             }
         }
 
@@ -40,8 +39,8 @@ namespace SupportedSite
 
         private void extractInfoFromPlaylist(string url, ListVideoInfo listInfo)
         {
-            // Tags the list with this handler's SiteID, which is always SiteID.Undefine.
-            listInfo.SiteID = SiteID;
+            // Tags the list with this handler's SiteID, which is always SiteID.URL_FILE.
+            listInfo.m_siteID = SiteID;
         }
 
         private IEnumerable<SingleVideoInfo> getSingleVideoInfosFromItems(VideoPlaylist items)

@@ -1,4 +1,3 @@
-using ValriNo.AbstractSite;
 using AlvaLin;
 
 using DownloadInfo = AlvaLin.AbstractInfo;

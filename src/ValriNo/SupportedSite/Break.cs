@@ -11,7 +11,7 @@ namespace ValriNo.SupportedSite
         public override SiteID SiteID
         {
             // Fixed per class, whatever page is parsed.
-            get { return SiteID.Break; }
+            get { return SiteID.BREAK_COM; }
         }
 
         public Break()

@@ -32,7 +32,7 @@ namespace ValriNo.SupportedSite
         {
             get
             {
-                return SiteID.DailyMotion;
+                return SiteID.DAILYMOTION_COM;
             }
         }
 

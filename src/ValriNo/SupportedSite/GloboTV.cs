@@ -18,7 +18,7 @@ namespace ValriNo.SupportedSite
         public override SiteID SiteID
         {
             // Fixed per class, whatever page is parsed.
-            get { return SiteID.Globotv; }
+            get { return SiteID.GLOBO_TV; }
         }
 
         public Globotv()

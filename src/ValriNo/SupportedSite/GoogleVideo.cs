@@ -6,9 +6,9 @@ namespace ValriNo.SupportedSite
     {
         /// <summary>
         /// Each site handler reports its own identifier; this one always reports
-        /// SiteID.GoogleVideo.
+        /// SiteID.GOOGLE_VIDEO.
         /// </summary>
-        public override SiteID SiteID => SiteID.GoogleVideo;
+        public override SiteID SiteID => SiteID.GOOGLE_VIDEO;
 
         public GoogleVideo()
         {

@@ -12,7 +12,7 @@ namespace ValriNo.SupportedSite
         {
             get
             {
-                return SiteID.LiveLeak;
+                return SiteID.LIVELEAK_COM;
             }
         }
 

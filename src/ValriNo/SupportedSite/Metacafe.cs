@@ -11,7 +11,7 @@ namespace ValriNo.SupportedSite
         {
             get
             {
-                return SiteID.Metacafe;
+                return SiteID.METACAFE_COM;
             }
         }
 

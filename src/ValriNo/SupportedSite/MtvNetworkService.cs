@@ -35,7 +35,7 @@ namespace ValriNo.SupportedSite
         }
 
 
-        public override SiteID SiteID { get { return SiteID.MtvNetworkService; } }
+        public override SiteID SiteID { get { return SiteID.MTVNETWORKSERVICE; } }
 
         static PageData loadMRSS(PageData page, out string title, out string thumbnail)
         {

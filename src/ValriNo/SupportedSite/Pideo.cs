@@ -38,21 +38,21 @@ namespace ValriNo.SupportedSite
             
         }
 
-        public override AlvaLin.SiteID SiteID { get { return AlvaLin.SiteID.Pideo; } }
+        public override AlvaLin.SiteID SiteID { get { return AlvaLin.SiteID.PIDEO_NET; } }
 
         /// <summary>
         /// The page must be well-formed XML with a title element under the root, or this throws.
         /// </summary>
         public override AlvaLin.AbstractInfo Parse(PageData page)
         {
-            SingleInfo info = new SingleInfo();
-            XElement xml = XElement.Parse(page.Page);
-            info.Title = xml.Element("title").Value;
-            if (info.BestDownloadUri == null)
+            SingleVideoInfo info = new SingleVideoInfo();
+            XElement xml = XElement.Parse(page.Content);
+            info.m_title = xml.Element("title").Value;
+            if (info.VideoLink == null)
             {
-                string url = GetMp3DownloadUrl(page.URL);
+                string url = GetMp3DownloadUrl(page.Url);
                 if (url != null)
-                    info.BestDownloadUri = new Uri(url);
+                    info.AddVideoLinkInfo(new QualityInfo(url, FormatType.mp3, false));
             }
             page.AbstractInfo = info;
             return info;

@@ -17,12 +17,12 @@ namespace ValriNo.SupportedSite
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return global::AlvaLin.SiteID.Saymove;
+				return global::AlvaLin.SiteID.SAYMOVE;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public Saymove() : base(global::AlvaLin.SiteID.Saymove)
+		public Saymove() : base(global::AlvaLin.SiteID.SAYMOVE)
 		{
 		}
 

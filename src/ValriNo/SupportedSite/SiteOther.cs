@@ -1,8 +1,6 @@
 using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
-using FMBrowserSDK;
 using AlvaLin;
-using static AlvaLin.FMSDK;
 
 namespace ValriNo.SupportedSite
 {
@@ -15,7 +13,7 @@ namespace ValriNo.SupportedSite
         /// Marks this site as one whose pages need a signed-in session.
         /// </summary>
         public override bool MandatoryLogin { get { return true; } }
-        public override SiteID SiteID { get { return SiteID.NicoVideo; } }
+        public override SiteID SiteID { get { return SiteID.NICOVIDEO_JP; } }
 
         public NicoVideo() { }
         /// <summary>
@@ -38,7 +36,7 @@ namespace ValriNo.SupportedSite
         /// <summary>
         /// Only the site id is overridden here, so MandatoryLogin keeps the base class value.
         /// </summary>
-        public override SiteID SiteID { get { return SiteID.MySpace; } }
+        public override SiteID SiteID { get { return SiteID.MYSPACE; } }
 
         public MySpace() { }
 

@@ -6,7 +6,7 @@ using AlvaLin;
 namespace ValriNo.SupportedSite
 {
 	/// <summary>
-	/// Handler for the Tube8 site; its constructor passes SiteID.Tube8 to AbstractSite.
+	/// Handler for the Tube8 site; its constructor passes SiteID.TUBE8_COM to AbstractSite.
 	/// </summary>
 	public class Tube8 : AbstractSite
 	{
@@ -18,12 +18,12 @@ namespace ValriNo.SupportedSite
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return global::AlvaLin.SiteID.Tube8;
+				return global::AlvaLin.SiteID.TUBE8_COM;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public Tube8() : base(global::AlvaLin.SiteID.Tube8)
+		public Tube8() : base(global::AlvaLin.SiteID.TUBE8_COM)
 		{
 		}
 

@@ -15,7 +15,7 @@ namespace ValriNo.SupportedSite
     public override bool MandatoryLogin { get { return true; } }
     public override SiteID SiteID
     {
-      get { return SiteID.VKontakte; }
+      get { return SiteID.VKONTAKTE; }
     }
     public VKontakte()
     {

@@ -8,7 +8,7 @@ namespace ValriNo.SupportedSite
 		/// <summary>
 		/// Ties this parser to its own entry in SiteID.
 		/// </summary>
-		public override SiteID SiteID { get { return SiteID.Veoh; } }
+		public override SiteID SiteID { get { return SiteID.VEOH_COM; } }
 
 		public Veoh() { }
 

@@ -10,7 +10,7 @@ namespace ValriNo.SupportedSite
 		/// <summary>
 		/// Ties this parser to its own entry in SiteID.
 		/// </summary>
-		public override SiteID SiteID { get { return SiteID.Vevo; } }
+		public override SiteID SiteID { get { return SiteID.VEVO; } }
 
 		public Vevo() { }
 

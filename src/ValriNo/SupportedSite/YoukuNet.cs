@@ -5,13 +5,12 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 
 using AlvaLin;
-using ValriNo.Util;
 
 namespace ValriNo.SupportedSite
 {
     public partial class YoukuNet : AbstractSite
     {
-        public override SiteID SiteID { get { return SiteID.Youku; } }
+        public override SiteID SiteID { get { return SiteID.YOUKU_NET; } }
     }
 
     public partial class YoukuNet
@@ -150,7 +149,7 @@ namespace ValriNo.SupportedSite
         public override AbstractInfo Parse(PageData page)
         {
             this.InitializeFormats();
-            this.SetPageUrl(page.url);
+            this.SetPageUrl(page.Url);
 
             playList = this.ReadPlayList();
 
@@ -179,7 +178,7 @@ namespace ValriNo.SupportedSite
             // Uses the flvhd format with playListUrl as the least quality, so a FormatInfo is
             // still produced for the page.
             var minQ = new QualityInfo(playListUrl, FormatType.flvhd, true);
-            this.BestPossibleQuality = new FormatInfo(pageUrl, minQ);
+            this.BestPossibleQuality = new SingleVideoInfo(pageUrl, minQ);
         }
     }
 }

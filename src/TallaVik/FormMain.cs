@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace TallaVik
+{
+    public class FormMain : Form
+    {
+    }
+}
