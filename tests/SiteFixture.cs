@@ -16,7 +16,9 @@ namespace Program.Tests
 
         public SiteFixture()
         {
-            Root = Path.Combine(Path.GetTempPath(), "program-tests-sites");
+            GlobalInfo globalInfo = new GlobalInfo();
+            int port = new Uri(globalInfo.m_proxy).Port;
+            Root = Path.Combine(Path.GetTempPath(), "program-tests-sites-" + port);
             if (Directory.Exists(Root))
                 Directory.Delete(Root, true);
             string repo = AppDomain.CurrentDomain.BaseDirectory;
@@ -24,8 +26,7 @@ namespace Program.Tests
                 repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
             CopyFolder(Path.Combine(repo, "stubs", "sites"), Root);
             CopyFolder(Path.Combine(repo, "tests", "sites"), Root);
-            GlobalInfo globalInfo = new GlobalInfo();
-            m_server = new SiteServer.SiteServer(Root, new Uri(globalInfo.m_proxy).Port);
+            m_server = new SiteServer.SiteServer(Root, port);
             m_server.Start();
         }
 
