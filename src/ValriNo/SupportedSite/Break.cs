@@ -1,5 +1,6 @@
 #region
 
+using System.Text.RegularExpressions;
 using AlvaLin;
 
 #endregion
@@ -20,22 +21,26 @@ namespace ValriNo.SupportedSite
 
         private string UseFirstRegexToGetValue(PageData a)
         {
-            return null;
+            Match match = Regex.Match(a.Content, "\"videoUri\":\\s*\"(?<v>[^\"]+)\"");
+            return match.Success ? match.Groups["v"].Value : null;
         }
 
         private string UseSecondRegexToGetValue(PageData a)
         {
-            return null;
+            Match match = Regex.Match(a.Content, "sGlobalFileName\\s*=\\s*'(?<v>[^']+)'");
+            return match.Success ? match.Groups["v"].Value : null;
         }
 
         private string UseThirdRegexToGetValue(PageData a)
         {
-            return null;
+            Match match = Regex.Match(a.Content, "<source src=\"(?<v>[^\"]+)\"");
+            return match.Success ? match.Groups["v"].Value : null;
         }
 
         private bool CheckIfExistsInList(PageData a, SingleVideoInfo b)
         {
-            return true;
+            SingleVideoInfo video = (SingleVideoInfo)a.AbstractInfo;
+            return video.VideoLink != null && video.VideoLink.Exists(link => link.m_url == b.m_url);
         }
 
         /// <summary>
@@ -44,7 +49,19 @@ namespace ValriNo.SupportedSite
         /// </summary>
         public override AbstractInfo Parse(PageData page)
         {
-            return null;
+            SingleVideoInfo info = new SingleVideoInfo();
+            info.m_title = MetaContent(page, "og:title");
+            info.m_thumbnail = MetaContent(page, "og:image");
+            page.AbstractInfo = info;
+            foreach (string url in new[] { UseFirstRegexToGetValue(page), UseSecondRegexToGetValue(page), UseThirdRegexToGetValue(page) })
+            {
+                if (url == null)
+                    continue;
+                SingleVideoInfo found = new SingleVideoInfo(url, new QualityInfo(url, url.EndsWith(".mp4") ? FormatType.mp4 : FormatType.flv, false));
+                if (!CheckIfExistsInList(page, found))
+                    info.AddVideoLinkInfo(found.VideoLink[0]);
+            }
+            return info;
         }
     }
 }
