@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using AlvaLin;
+using Newtonsoft.Json.Linq;
 
 namespace ValriNo.SupportedSite
 {
@@ -42,6 +43,7 @@ namespace ValriNo.SupportedSite
 
         public Dailymotion()
         {
+            _httpOperations = new HttpOperations();
         }
 
         /// <summary>
@@ -49,36 +51,72 @@ namespace ValriNo.SupportedSite
         /// </summary>
         public Dailymotion(IHttpOperations operations)
         {
+            _httpOperations = operations;
         }
 
         private string _getJson(string input)
         {
-            return null;
+            Match match = Regex.Match(input, "var info = (?<json>\\{.*?\\});", RegexOptions.Singleline);
+            return match.Success ? match.Groups["json"].Value : null;
         }
 
         private string _getApiResult(string input)
         {
-            return null;
+            return _httpOperations.Get("http://api.dailymotion.com/video/" + input + "?fields=title,thumbnail_url,stream_h264_url");
         }
 
         private string _getValue(string input)
         {
-            return null;
+            return (string)JObject.Parse(input)["stream_h264_url"];
         }
 
         private IEnumerable<string> _getPlaylistVideoIds(string input)
         {
-            return null;
+            foreach (Match match in PlaylistVideoUriRegex.Matches(input))
+                yield return match.Groups["vid"].Value;
         }
 
         private bool _IsVideoAccessibe(AbstractSite.PageData page, SingleVideoInfo videoInfo)
         {
-            return true;
+            return !AgeRestrictionRegex.IsMatch(page.Content) && videoInfo.VideoLink != null;
+        }
+
+        private SingleVideoInfo _getVideoInfo(string json)
+        {
+            JObject values = JObject.Parse(json);
+            SingleVideoInfo info = new SingleVideoInfo();
+            info.m_title = (string)values["title"];
+            info.m_thumbnail = (string)values["thumbnail_url"];
+            string url = _getValue(json);
+            if (url != null)
+                info.AddVideoLinkInfo(new QualityInfo(url, FormatType.mp4, false));
+            return info;
         }
 
         public override AbstractInfo Parse(AbstractSite.PageData page)
         {
-            return null;
+            if (page.Url.StartsWith(EmbedUriPrefix))
+            {
+                string url = NormalUriPrefix + page.Url.Substring(EmbedUriPrefix.Length);
+                page = new AbstractSite.PageData(url, _httpOperations.Get(url));
+            }
+            List<string> ids = new List<string>(_getPlaylistVideoIds(page.Content));
+            if (ids.Count > 0)
+            {
+                ListVideoInfo list = new ListVideoInfo();
+                foreach (string id in ids)
+                {
+                    SingleVideoInfo video = _getVideoInfo(_getApiResult(id));
+                    video.m_url = NormalUriPrefix + id;
+                    if (_IsVideoAccessibe(page, video))
+                        list.m_videoInfo.Add(video);
+                }
+                return list;
+            }
+            SingleVideoInfo info = _getVideoInfo(_getJson(page.Content) ?? "{}");
+            if (!_IsVideoAccessibe(page, info))
+                throw new ParserException { Error = ParserError.AUTH_NEEDED };
+            return info;
         }
     }
 }
