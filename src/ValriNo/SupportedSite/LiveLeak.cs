@@ -22,7 +22,12 @@ namespace ValriNo.SupportedSite
 
         public override AbstractInfo Parse(AbstractSite.PageData page)
         {
-            return null;
+            SingleVideoInfo info = new SingleVideoInfo();
+            info.m_title = MetaContent(page, "og:title");
+            info.m_thumbnail = MetaContent(page, "og:image");
+            foreach (XPathNavigator source in page.doc.CreateNavigator().Select("//video/source/@src"))
+                info.AddVideoLinkInfo(new QualityInfo(source.Value, FormatType.mp4, false));
+            return info;
         }
     }
 }
