@@ -1,17 +1,24 @@
+using System;
+using System.Linq;
+using System.Net;
 using FMMediaSourceLib;
 
 namespace AlvaLin
 {
 	public class Detector : IDetector
 	{
+		private uint m_error;
+
+		private bool m_completed;
+
 		/// <summary>
-		/// Always zero, whatever Open received.
+		/// Zero, or DetectorError.Namespace + 1 when no link of the info answered.
 		/// </summary>
 		public uint Error
 		{
 			get
 			{
-				return 0u;
+				return m_error;
 			}
 		}
 
@@ -19,7 +26,7 @@ namespace AlvaLin
 		{
 			get
 			{
-				return true;
+				return m_completed;
 			}
 		}
 
@@ -28,11 +35,30 @@ namespace AlvaLin
 		}
 
 		/// <summary>
-		/// Returns true at once and never reads info or level.
+		/// DONTUSE does nothing; otherwise asks each link of info (HTTP HEAD) and succeeds when one answers.
 		/// </summary>
 		public bool Open(SingleVideoInfo info, DetectMode level)
 		{
-			return true;
+			bool answered = level == DetectMode.DONTUSE
+				|| (info.VideoLink != null && info.VideoLink.Any(link => Answers(link.m_url)));
+			m_error = answered ? 0 : DetectorError.Namespace + 1;
+			m_completed = true;
+			return answered;
+		}
+
+		private static bool Answers(string url)
+		{
+			try
+			{
+				WebRequest request = WebRequest.Create(url);
+				request.Method = "HEAD";
+				using (request.GetResponse())
+					return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 		}
 	}
 }
