@@ -26,12 +26,15 @@ namespace AlvaLin
 
         public void Visit(ListVideoInfo info)
         {
-
+            foreach (SingleVideoInfo video in info.m_videoInfo)
+                video.Visit(this);
         }
 
         public void Visit(ListListVideoInfo info)
         {
-
+            if (info.m_listInfo != null)
+                foreach (ListVideoInfo list in info.m_listInfo)
+                    list.Visit(this);
         }
 
         public void Visit(UserChannelInfo info)
@@ -41,11 +44,15 @@ namespace AlvaLin
 
         public void Visit(SingleVideoInfo info)
         {
+            if (info.Keywords != null)
+                keywords.AddRange(info.Keywords);
         }
 
         public void Visit(FullEpisodeInfo info)
         {
-
+            if (info.m_videoInfo != null)
+                foreach (SingleVideoInfo video in info.m_videoInfo)
+                    video.Visit(this);
         }
 
         #endregion
