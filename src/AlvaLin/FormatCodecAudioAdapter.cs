@@ -39,6 +39,18 @@ namespace AlvaLin
 
 		public FormatCodecAudioAdapter(FormatCodecAudio fmAudio)
 		{
+			Bitrate = fmAudio.Bitrate;
+			Channels = fmAudio.Channels;
+			CodecBSTR = fmAudio.CodecBSTR;
+			CodecID = (CodecID)fmAudio.AVCodecID;
+			CodecTag = fmAudio.CodecTag;
+			FrameSize = fmAudio.FrameSize;
+			IsUseExtraData = fmAudio.IsUseExtraData;
+			Language = fmAudio.Language;
+			SampleFormat = (SampleFormat)fmAudio.SampleFormat;
+			SampleRate = fmAudio.SampleRate;
+			Type = fmAudio.Type;
+			ChannelLayout = fmAudio.ChannelLayout;
 		}
 	}
 }

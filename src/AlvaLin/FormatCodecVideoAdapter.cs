@@ -37,6 +37,23 @@ namespace AlvaLin
 
         public FormatCodecVideoAdapter(FormatCodecVideo fmVideo)
         {
+            AspectX = fmVideo.AspectX;
+            AspectY = fmVideo.AspectY;
+            Bitrate = fmVideo.Bitrate;
+            CodecBSTR = fmVideo.CodecBSTR;
+            CodecID = (CodecID)fmVideo.AVCodecID;
+            CodecTag = fmVideo.CodecTag;
+            FrameAspectX = fmVideo.FrameAspectX;
+            FrameAspectY = fmVideo.FrameAspectY;
+            FrameRate = fmVideo.FrameRate;
+            Height = fmVideo.Height;
+            IsUseExtraData = fmVideo.IsUseExtraData;
+            PassCount = fmVideo.PassCount;
+            PixelFormat = (PixelFormat)fmVideo.PixelFormat;
+            TimeBaseDen = fmVideo.TimeBaseDen;
+            TimeBaseNum = fmVideo.TimeBaseNum;
+            Type = fmVideo.Type;
+            Width = fmVideo.Width;
         }
     }
 }
