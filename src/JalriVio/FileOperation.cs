@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -8,7 +10,14 @@ namespace JalriVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool DeleteFile(string filePath)
 		{
-			// Never touches filePath or the disk; callers always get success.
+			try
+			{
+				File.Delete(filePath);
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 			return true;
 		}
 	}
