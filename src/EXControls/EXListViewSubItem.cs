@@ -11,6 +11,7 @@ namespace EXControls
         public EXListViewSubItem(string text)
             : this()
         {
+            Text = text;
         }
 
         public override int DoDraw(DrawListViewSubItemEventArgs e, int x, EXColumnHeader ch)
