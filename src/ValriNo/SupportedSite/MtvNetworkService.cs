@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Security.Cryptography;
 using System.Web;
 using System.Xml.Serialization;
 using AlvaLin;
+using HtmlAgilityPack;
 
 namespace ValriNo.SupportedSite
 {
@@ -21,7 +23,10 @@ namespace ValriNo.SupportedSite
 
             public void Assign(SingleVideoInfo vInfo)
             {
-                ;
+                vInfo.m_title = title;
+                vInfo.m_thumbnail = thumbnail;
+                vInfo.m_url = link;
+                vInfo.AddVideoLinkInfo(new QualityInfo(mediaGenUrl, FormatType.mp4, false));
             }
         }
 
@@ -39,8 +44,11 @@ namespace ValriNo.SupportedSite
 
         static PageData loadMRSS(PageData page, out string title, out string thumbnail)
         {
-            thumbnail = title = "";
-            return page;
+            string url = page.doc.SelectSingleNode("//link[@type='application/rss+xml']").GetAttributeValue("href", null);
+            PageData feed = new PageData(url, new HttpOperations().Get(url));
+            title = HtmlEntity.DeEntitize(feed.doc.SelectSingleNode("/*/title").InnerText);
+            thumbnail = HtmlEntity.DeEntitize(feed.doc.SelectSingleNode("/*/thumbnail").InnerText);
+            return feed;
         }
 
         /// <summary>
@@ -60,7 +68,26 @@ namespace ValriNo.SupportedSite
 
         public override AbstractInfo Parse(PageData page)
         {
-            return null;
+            string title, thumbnail;
+            PageData feed = loadMRSS(page, out title, out thumbnail);
+            List<SingleVideoEntry> entries = ((SingleVideoEntryContainer)new XmlSerializer(typeof(SingleVideoEntryContainer)).Deserialize(new StringReader(feed.Content))).entry;
+            if (!isFullEpisode(page))
+            {
+                SingleVideoInfo single = new SingleVideoInfo();
+                entries[0].Assign(single);
+                return single;
+            }
+            FullEpisodeInfo info = new FullEpisodeInfo();
+            info.m_title = title;
+            info.m_thumbnail = thumbnail;
+            info.m_videoInfo = new List<SingleVideoInfo>();
+            foreach (SingleVideoEntry entry in entries)
+            {
+                SingleVideoInfo video = new SingleVideoInfo();
+                entry.Assign(video);
+                info.m_videoInfo.Add(video);
+            }
+            return info;
         }
     }
 }
