@@ -1,4 +1,6 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 
 using AlvaLin;
 
@@ -29,25 +31,31 @@ namespace ValriNo.SupportedSite
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string DecodeText(string text)
 		{
-			return null;
+			return Uri.UnescapeDataString(text);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetValue(string text, string name)
 		{
-			return null;
+			Match match = Regex.Match(text, "\\b" + name + "\\s*:\\s*\"([^\"]*)\"");
+			return match.Success ? match.Groups[1].Value : null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string CleanText(string text)
 		{
-			return null;
+			return Regex.Replace(text, "(<[^>]*>|\\s)+", " ").Trim();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override AbstractInfo Parse(PageData page)
 		{
-			return null;
+			string file = GetValue(page.Content, "file");
+			if (file == null)
+				return null;
+			SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(DecodeText(file), FormatType.flv, false));
+			info.m_title = CleanText(DecodeText(GetValue(page.Content, "title")));
+			return info;
 		}
 	}
 }
