@@ -1,5 +1,9 @@
 using System;
+using System.Net;
 using System.Runtime.CompilerServices;
+using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
 
 using AlvaLin;
 
@@ -30,18 +34,34 @@ namespace ValriNo.SupportedSite
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private long ToTimestamp(DateTime time)
 		{
-			return 0L;
+			return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override AbstractInfo Parse(PageData page)
 		{
-			return null;
+			string reply = null;
+			string address = Regex.Match(page.Content, "videoInfoUrl\\s*=\\s*\"([^\"]+)\"").Groups[1].Value;
+			RequestSource(address + "&timestamp=" + ToTimestamp(DateTime.UtcNow), ref reply, page.Url);
+			string video = (string)JObject.Parse(reply)["video_url"];
+			if (video == null)
+				return null;
+			SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(video, FormatType.mp4, false));
+			info.m_title = MetaContent(page, "og:title");
+			info.m_thumbnail = MetaContent(page, "og:image");
+			return info;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void RequestSource(string url, ref string htmlDocument, string refer)
 		{
+			using (WebClient client = new WebClient())
+			{
+				client.Encoding = Encoding.UTF8;
+				client.Headers[HttpRequestHeader.UserAgent] = HttpUtils.UserAgent;
+				client.Headers[HttpRequestHeader.Referer] = refer;
+				htmlDocument = client.DownloadString(url);
+			}
 		}
 	}
 }
