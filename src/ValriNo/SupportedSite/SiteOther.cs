@@ -1,6 +1,11 @@
+using System.Diagnostics;
+using System.Net;
 using System.Runtime.Serialization.Json;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using AlvaLin;
+using HtmlAgilityPack;
+using Newtonsoft.Json.Linq;
 
 namespace ValriNo.SupportedSite
 {
@@ -22,9 +27,22 @@ namespace ValriNo.SupportedSite
         public override bool Login(string url) { return true; }
         public override bool LoginInfoExists() { return true; }
 
+        /// <summary>
+        /// Reads the video from the watch data (JSON) that the watch page keeps in its
+        /// data-api-data attribute; a page without it gives null.
+        /// </summary>
         public override AlvaLin.AbstractInfo Parse(PageData page)
         {
-            return null;
+            HtmlNode data = page.doc.SelectSingleNode("//div[@id='js-initial-watch-data']");
+            if (data == null)
+                return null;
+            JToken video = JObject.Parse(WebUtility.HtmlDecode(data.GetAttributeValue("data-api-data", "")))["video"];
+            SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo((string)video["smileInfo"]["url"], FormatType.mp4, false));
+            info.m_videoID = (string)video["id"];
+            info.m_title = (string)video["title"];
+            info.m_thumbnail = (string)video["thumbnailURL"];
+            info.m_duration = (long)video["duration"];
+            return info;
         }
     }
 
@@ -42,7 +60,7 @@ namespace ValriNo.SupportedSite
 
         private string Fetch0(string url)
         {
-            return null;
+            return new HttpOperations().Get(url);
         }
 
         /// <summary>
@@ -51,17 +69,44 @@ namespace ValriNo.SupportedSite
         public override bool Login(string url) { return true; }
         public override bool LoginInfoExists() { return true; }
 
+        /// <summary>
+        /// The page names the video's RSS feed (link rel="alternate"); the feed's media:content
+        /// gives the video file. A page without a feed, or a feed without a video, gives null.
+        /// </summary>
         public override AlvaLin.AbstractInfo Parse(PageData page)
         {
-            return null;
+            HtmlNode feed = page.doc.SelectSingleNode("//link[@type='application/rss+xml']");
+            if (feed == null)
+                return null;
+            string feedUrl = feed.GetAttributeValue("href", "");
+            MyEncode0(ref feedUrl, "&amp;", "&");
+            Dbgf("MySpace feed: " + feedUrl);
+            Match media = Regex.Match(Fetch0(feedUrl), "<media:content url=\"([^\"]+)\"");
+            if (!media.Success)
+                return null;
+            string videoUrl = media.Groups[1].Value;
+            MyEncode0(ref videoUrl, "&amp;", "&");
+            Dbgf("MySpace video: " + videoUrl);
+            SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(videoUrl, FormatType.flv, false));
+            info.m_title = MetaContent(page, "og:title");
+            info.m_thumbnail = MetaContent(page, "og:image");
+            return info;
         }
 
+        /// <summary>
+        /// Replaces every a in s with b.
+        /// </summary>
         private void MyEncode0(ref string s, string a, string b)
         {
+            s = s.Replace(a, b);
         }
 
+        /// <summary>
+        /// Writes msg to the debug output (debug builds only).
+        /// </summary>
         private void Dbgf(string msg)
         {
+            Debug.WriteLine(msg);
         }
     }
 }
