@@ -77,6 +77,7 @@ namespace AlvaLin
             if (IsHost(host, "myspace.com")) return new MySpace();
             if (IsHost(host, "veoh.com")) return new Veoh();
             if (IsHost(host, "vevo.com")) return new Vevo();
+            if (IsHost(host, "youku.com")) return new YoukuNet();
             return new UrlFile();
         }
 

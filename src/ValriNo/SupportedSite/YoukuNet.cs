@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
@@ -179,6 +182,83 @@ namespace ValriNo.SupportedSite
             // still produced for the page.
             var minQ = new QualityInfo(playListUrl, FormatType.flvhd, true);
             this.BestPossibleQuality = new SingleVideoInfo(pageUrl, minQ);
+        }
+
+        /// <summary>
+        /// The page's video with the qualities read from its play list, the best first.
+        /// </summary>
+        public SingleVideoInfo BestPossibleQuality { get; private set; }
+
+        /// <summary>
+        /// formatIds are the format names, best last; each row of formatTable holds a stream key
+        /// of the play list and the format of that stream.
+        /// </summary>
+        private void InitializeFormats()
+        {
+            formatIds = GetFormatNames();
+            formatTable = new string[][] { new string[] { "flv", formatIds[0] }, new string[] { "mp4", formatIds[1] } };
+        }
+
+        /// <summary>
+        /// Reads the play list at playListUrl; when it cannot be fetched or read, the page gets
+        /// the fallback quality and null is returned.
+        /// </summary>
+        private YoukuResponse ReadPlayList()
+        {
+            try
+            {
+                infoText = new HttpOperations().Get(playListUrl);
+                using (MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(infoText)))
+                    return (YoukuResponse)new DataContractJsonSerializer(typeof(YoukuResponse)).ReadObject(stream);
+            }
+            catch (Exception)
+            {
+                SetFallbackQuality();
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the seed of each video of the play list and the stream file id of each format of
+        /// the first, and gives the page's video one quality (the play list, in that format) per
+        /// stream the play list has, the best first.
+        /// </summary>
+        private void BuildQualities()
+        {
+            if (playList == null) return;
+            YoukuResponse.VideoData video = playList.Data[0];
+            seeds = playList.Data.Select(d => d.Seed).ToArray();
+            fileIds = formatTable.Select(f => f[0] == "flv" ? video.StreamFileIds.Flv : video.StreamFileIds.Mp4).ToArray();
+            this.BestPossibleQuality = new SingleVideoInfo { m_url = pageUrl, m_title = video.Title };
+            for (int i = formatTable.Length - 1; i >= 0; i--)
+            {
+                if (fileIds[i] != null)
+                    this.BestPossibleQuality.AddVideoLinkInfo(new QualityInfo(playListUrl, (FormatType)Enum.Parse(typeof(FormatType), formatTable[i][1]), true));
+            }
+        }
+
+        /// <summary>
+        /// Makes one video of each segment of the best stream (its address from the stream file id
+        /// and the segment's key, its length in seconds) into episodeInfo, and gives the page's
+        /// video their whole length.
+        /// </summary>
+        private void BuildSegments()
+        {
+            if (playList == null) return;
+            AdjustCdnUrl();
+            int best = Array.FindLastIndex(fileIds, id => id != null);
+            YoukuResponse.VideoData.SegmentList segments = playList.Data[0].Segments;
+            IList<YoukuResponse.VideoData.SegmentList.SegmentInfo> list = formatTable[best][0] == "flv" ? segments.Flv : segments.Mp4;
+            FormatType format = (FormatType)Enum.Parse(typeof(FormatType), formatTable[best][1]);
+            videoInfos = new SingleVideoInfo[list.Count];
+            for (int n = 0; n < list.Count; n++)
+            {
+                string url = playListUrl + "/" + fileIds[best] + "/" + n + "?k=" + list[n].Key;
+                videoInfos[n] = new SingleVideoInfo(url, new QualityInfo(url, format, false));
+                videoInfos[n].m_duration = long.Parse(list[n].Seconds);
+            }
+            episodeInfo = new FullEpisodeInfo { m_url = pageUrl, m_title = this.BestPossibleQuality.m_title, m_videoInfo = videoInfos.ToList() };
+            this.BestPossibleQuality.m_duration = videoInfos.Sum(v => v.m_duration);
         }
     }
 }
