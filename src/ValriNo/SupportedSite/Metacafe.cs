@@ -1,3 +1,5 @@
+using System;
+using System.Text.RegularExpressions;
 using AlvaLin;
 
 namespace ValriNo.SupportedSite
@@ -19,14 +21,26 @@ namespace ValriNo.SupportedSite
         {
         }
 
+        /// <summary>
+        /// The video address that the player's flashvars in input name as mediaURL, decoded;
+        /// null when input names none.
+        /// </summary>
         private string parse(string input)
         {
-            return null;
+            Match match = Regex.Match(input, "mediaURL=([^&\"]+)");
+            return match.Success ? Uri.UnescapeDataString(match.Groups[1].Value) : null;
         }
 
         public override AbstractInfo Parse(AbstractSite.PageData page)
         {
-            return null;
+            string url = parse(page.Content);
+            if (url == null)
+                return null;
+            SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(url, FormatType.mp4, false));
+            info.m_title = MetaContent(page, "og:title");
+            info.m_thumbnail = MetaContent(page, "og:image");
+            page.AbstractInfo = info;
+            return info;
         }
     }
 }
