@@ -11,7 +11,14 @@ namespace ValriNo.SupportedSite
 
 	    public override AbstractInfo Parse(PageData page)
 	    {
-	        return null;
+	        string url = MetaContent(page, "og:video");
+	        if (url == null)
+	            return null;
+	        SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(url, FormatType.mp4, false));
+	        info.m_title = MetaContent(page, "og:title");
+	        info.m_thumbnail = MetaContent(page, "og:image");
+	        page.AbstractInfo = info;
+	        return info;
 	    }
 	}
 }
