@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+
 namespace SupportedSite.SitesCommon
 {
   /// <summary>
@@ -9,19 +12,29 @@ namespace SupportedSite.SitesCommon
     private const int KeyOffset = 15920;
     private char[] SwapChars(char[] chars, int position)
     {
-      return default;
+      var first = chars[0];
+      chars[0] = chars[position];
+      chars[position] = first;
+      return chars;
     }
     public string Decode(string signature)
     {
-      return default;
+      // Two characters are skipped, so a shorter signature leaves nothing to decode.
+      if (signature.Length <= 2)
+      {
+        throw new InvalidOperationException("The signature is too short to decode: " + signature);
+      }
+      var chars = SwapChars(signature.ToCharArray(), KeyOffset % signature.Length);
+      return new string(SkipChars(ReverseChars(chars), 2));
     }
 	private char[] ReverseChars(char[] chars)
 	{
-	  return default;
+	  Array.Reverse(chars);
+	  return chars;
 	}
 	private char[] SkipChars(char[] chars, int count)
 	{
-	  return default;
+	  return chars.Skip(count).ToArray();
 	}
   }  
 }
