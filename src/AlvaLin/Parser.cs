@@ -75,6 +75,7 @@ namespace AlvaLin
             if (IsHost(host, "tube8.com")) return new Tube8();
             if (IsHost(host, "nicovideo.jp")) return new NicoVideo();
             if (IsHost(host, "myspace.com")) return new MySpace();
+            if (IsHost(host, "vk.com") || IsHost(host, "vkontakte.ru")) return new VKontakte();
             if (IsHost(host, "veoh.com")) return new Veoh();
             if (IsHost(host, "vevo.com")) return new Vevo();
             return new UrlFile();

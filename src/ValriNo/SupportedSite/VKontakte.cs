@@ -45,13 +45,20 @@ namespace ValriNo.SupportedSite
       // Token and TokenStack are kept on the instance for later signature decoding.
       Token = GetToken(page.Content);
       TokenStack = GetTokenStack(page.Content);      
-      var info = new MultipleVideoInfo();
-      info.SiteName = SiteID.ToString();
-      info.SiteID = SiteID;
-      info.Url = page.Url;
-      info.ContainerInfoType = ContainerInfoType.Playlist;
+      var info = new ListVideoInfo();
+      info.m_siteID = SiteID;
+      info.m_url = page.Url;
+      var video = new SingleVideoInfo();
+      Process(page, video);
+      if (video.VideoLink == null)
+      {
+        return null;
+      }
+      info.m_videoInfo.Add(video);
       return info;
     }
+    private string Token { get; set; }
+    private List<string> TokenStack { get; set; }
     private static readonly List<string> FlashvarsRegexes;
     /// <summary>
     /// Patterns are tried in this order, and the first that yields a stack wins.
@@ -87,22 +94,25 @@ namespace ValriNo.SupportedSite
         var jsonResp = (HttpWebResponse)jsonReq.GetResponse();
         var jsonStreams = new StreamReader(jsonResp.GetResponseStream());
         var json = JObject.Parse(jsonStreams.ReadToEnd());
+        // Frees the connection for the next request.
+        jsonResp.Close();
         // Only flashvars keys exactly three characters long count as qualities, one entry each;
         // key "720" reads "url720" from the JSON reply, else from flashvars, and gives "720P".
-        foreach (var o in from pair in flashvars where (pair.Key.Length == 3) select pair)
+        foreach (var o in from pair in (IDictionary<string, JToken>)flashvars where (pair.Key.Length == 3) select pair)
         {
           var vurl = json["url" + o.Key] ?? flashvars["url" + o.Key];
-          var nxtVideoInfo = videoInfo.CreateNextVideoInfo();
-          nxtVideoInfo.Name = json.Value<string>("md_title");
-          nxtVideoInfo.HomepageUrl = page.Url;
+          var nxtVideoInfo = new QualityInfo { m_format = FormatType.mp4 };
+          videoInfo.m_title = json.Value<string>("md_title");
+          videoInfo.m_url = page.Url;
           string s = vurl.Value<string>();
           string s1 = EmbeddedMP4Parser.TryExtractMP4Url(s);
           if (!string.IsNullOrEmpty(s1))
           {
             s = s1;
           }
-          nxtVideoInfo.PlaylistItemUrl = s;
-          nxtVideoInfo.VideoResolution = QualityStringToPixels(o.Key + "P");
+          nxtVideoInfo.m_url = s;
+          nxtVideoInfo.m_resolution = QualityStringToPixels(o.Key + "P");
+          videoInfo.AddVideoLinkInfo(nxtVideoInfo);
         }
       }
       catch (WebException)
@@ -189,6 +199,81 @@ namespace ValriNo.SupportedSite
       }
       WriteNote(Resources.NotificationVkDefaultToFlashvarStackMessage);
       return null;
+    }
+    /// <summary>
+    /// The first match of the FlashvarsRegexes in the page, or null.
+    /// </summary>
+    private static string GetToken(string content)
+    {
+      return FlashvarsRegexes.Select(r => Regex.Match(content, r)).Where(m => m.Success).Select(m => m.Value).FirstOrDefault();
+    }
+    private List<string> GetTokenStack(string content)
+    {
+      var flashvars = TryExtractFlashvarsFromPage(new PageData(null, content));
+      return flashvars == null ? null : ExtractTokenStack(flashvars);
+    }
+    /// <summary>
+    /// The object the page assigns to "var flashvars", or null when it has none.
+    /// </summary>
+    private static JObject TryExtractFlashvarsFromPage(PageData page)
+    {
+      var match = Regex.Match(page.Content, Resources.FlashvarsInPageRegex);
+      return match.Success ? JObject.Parse(match.Groups[1].Value) : null;
+    }
+    /// <summary>
+    /// "720P" gives 720; 0 when the quality names no number of lines.
+    /// </summary>
+    private static int QualityStringToPixels(string quality)
+    {
+      int pixels;
+      int.TryParse(quality.TrimEnd('P'), out pixels);
+      return pixels;
+    }
+    /// <summary>
+    /// A reply that reports an error holds no video.
+    /// </summary>
+    private static void AssertJsonValid(JObject json)
+    {
+      if (json["error"] != null)
+      {
+        throw new ParserException { Error = ParserError.PARSING_ERROR };
+      }
+    }
+    /// <summary>
+    /// Adds the link of each quality that json has ("url240" ... "url1080").
+    /// </summary>
+    private static void TryAddKnownJsonProperties(JToken json, List<string> videoUrls)
+    {
+      foreach (var quality in new[] { "240", "360", "480", "720", "1080" })
+      {
+        var url = json["url" + quality];
+        if (url != null)
+        {
+          videoUrls.Add(url.Value<string>());
+        }
+      }
+    }
+    /// <summary>
+    /// Adds the stream list if json has one, else its single file, if any.
+    /// </summary>
+    private static void TryAddElseIfUrls(JObject json, List<string> videoUrls)
+    {
+      var url = json["hls"] ?? json["url"];
+      if (url != null)
+      {
+        videoUrls.Add(url.Value<string>());
+      }
+    }
+    /// <summary>
+    /// The entry of the stack that the signature begins with, or null.
+    /// </summary>
+    private static string GetQualitySignature(string sig, List<string> stack)
+    {
+      return stack == null ? null : stack.FirstOrDefault(sig.StartsWith);
+    }
+    private static void WriteNote(string note)
+    {
+      Log.Write(LogLevel.Info, () => note);
     }
   }
 }
