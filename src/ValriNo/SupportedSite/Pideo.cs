@@ -25,6 +25,7 @@ namespace ValriNo.SupportedSite
                     postdata += Regex.Match(p, "\\?v=(?<1>[^&/\\\\'\";<>\\n\\r\\s#]+)").Groups[1].Value;
                 HttpWebResponse wb = POST("http://www.convertmp3.io/get_mp3file", postdata, p);
                 s = wb.Headers["location"];
+                wb.Close();
             }
             catch(Exception)
             {
