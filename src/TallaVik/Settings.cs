@@ -1,3 +1,8 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+using ValriNo;
+
 namespace TallaVik
 {
     public class Settings
@@ -7,17 +12,24 @@ namespace TallaVik
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Settings()
         {
+            m_settingsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TallaVik", "Settings.xml");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Setting ReadSettings()
         {
-            return null;
+            if (!File.Exists(m_settingsPath))
+                return new Setting { m_output = Folders.MyDocuments };
+            using (FileStream stream = File.OpenRead(m_settingsPath))
+                return (Setting)new XmlSerializer(typeof(Setting)).Deserialize(stream);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void WriteSettings(Setting setting)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(m_settingsPath));
+            using (FileStream stream = File.Create(m_settingsPath))
+                new XmlSerializer(typeof(Setting)).Serialize(stream, setting);
         }
     }
 
