@@ -39,7 +39,7 @@ namespace TallaVik
 
         public FormMain()
         {
-            Text = "TallaVik";
+            Text = "Program";
             ClientSize = new Size(640, 400);
             MinimumSize = new Size(480, 240);
             Place(new Label { Text = "Address:", TextAlign = ContentAlignment.MiddleLeft }, 8, 8, 64, AnchorStyles.Top | AnchorStyles.Left);
@@ -152,15 +152,10 @@ namespace TallaVik
             return name.Length > 0 ? name : info.m_title + "." + quality.m_format;
         }
 
-        private static EXListViewSubItem Cell(string text)
-        {
-            return new EXListViewSubItem { Text = text };
-        }
-
         public void Visit(SingleVideoInfo info)
         {
             string link = info.VideoLink == null ? "" : info.VideoLink[0].m_url;
-            ListViewItem row = new ListViewItem(new ListViewItem.ListViewSubItem[] { Cell(info.m_title), Cell(m_site.ToString()), Cell(link) }, -1);
+            ListViewItem row = new ListViewItem(new ListViewItem.ListViewSubItem[] { new EXListViewSubItem(info.m_title), new EXListViewSubItem(m_site.ToString()), new EXListViewSubItem(link) }, -1);
             row.Tag = info;
             m_list.Items.Add(row);
         }
