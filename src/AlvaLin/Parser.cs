@@ -140,7 +140,8 @@ namespace AlvaLin
                 }
                 catch (ParserException e)
                 {
-                    Fail(e.Error ?? ParserError.PARSING_ERROR, "The page holds no video to download (error " + (e.Error ?? ParserError.PARSING_ERROR) + ").");
+                    uint error = e.Error ?? ParserError.PARSING_ERROR;
+                    Fail(error, "The page holds no video to download (error " + error + ").");
                     return;
                 }
                 catch (Exception e)
