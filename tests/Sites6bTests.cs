@@ -64,12 +64,17 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void PageWithoutVideoIsParsingError()
+        public void PageWithoutVideoTakesTheNoVideoPath()
         {
-            foreach (string host in new[] { "www.metacafe.com", "www.myvideo.de", "s123.photobucket.com", "www.veoh.com", "www.vevo.com" })
+            foreach (string host in new[] { "www.metacafe.com", "www.myvideo.de", "s123.photobucket.com", "www.veoh.com", "www.vevo.com",
+                "www.break.com", "www.liveleak.com", "video.google.com", "www.dailymotion.com", "www.tube8.com" })
             {
                 File.WriteAllText(Path.Combine(m_fixture.Root, host, "novideo.html"), "<html><head><meta property=\"og:title\" content=\"Gone\"></head></html>");
-                Assert.Equal(ParserError.PARSING_ERROR, SiteFixture.ParseError("http://" + host + "/novideo.html"));
+                Parser parser = new Parser("http://" + host + "/novideo.html");
+                parser.Open();
+                Assert.Null(parser.MediaInfo);
+                Assert.Equal(ParserError.PARSING_ERROR, parser.Error);
+                Assert.Equal("No video was found on the page.", parser.ErrorMessage);
             }
         }
     }

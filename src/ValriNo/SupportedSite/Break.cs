@@ -61,6 +61,8 @@ namespace ValriNo.SupportedSite
                 if (!CheckIfExistsInList(page, found))
                     info.AddVideoLinkInfo(found.VideoLink[0]);
             }
+            if (info.VideoLink == null)
+                return null;
             return info;
         }
     }

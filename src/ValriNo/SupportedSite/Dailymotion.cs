@@ -113,7 +113,10 @@ namespace ValriNo.SupportedSite
                 }
                 return list;
             }
-            SingleVideoInfo info = _getVideoInfo(_getJson(page.Content) ?? "{}");
+            string json = _getJson(page.Content);
+            if (json == null && !AgeRestrictionRegex.IsMatch(page.Content))
+                return null;
+            SingleVideoInfo info = _getVideoInfo(json ?? "{}");
             if (!_IsVideoAccessibe(page, info))
                 throw new ParserException { Error = ParserError.AUTH_NEEDED };
             return info;

@@ -54,6 +54,8 @@ namespace ValriNo.SupportedSite
                         break;
                 }
             }
+            if (info.VideoLink == null)
+                return null;
             return info;
         }
     }

@@ -27,6 +27,8 @@ namespace ValriNo.SupportedSite
             info.m_thumbnail = MetaContent(page, "og:image");
             foreach (XPathNavigator source in page.doc.CreateNavigator().Select("//video/source/@src"))
                 info.AddVideoLinkInfo(new QualityInfo(source.Value, FormatType.mp4, false));
+            if (info.VideoLink == null)
+                return null;
             return info;
         }
     }

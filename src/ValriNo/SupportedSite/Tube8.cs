@@ -42,6 +42,8 @@ namespace ValriNo.SupportedSite
 		{
 			string reply = null;
 			string address = Regex.Match(page.Content, "videoInfoUrl\\s*=\\s*\"([^\"]+)\"").Groups[1].Value;
+			if (address.Length == 0)
+				return null;
 			RequestSource(address + "&timestamp=" + ToTimestamp(DateTime.UtcNow), ref reply, page.Url);
 			string video = (string)JObject.Parse(reply)["video_url"];
 			if (video == null)
