@@ -59,6 +59,7 @@ namespace Program.Tests
             Assert.Equal("all", back.m_title);
             Assert.Equal("first", back.m_listInfo[0].m_title);
             Assert.Equal("http://v.example/c", back.m_listInfo[1].m_videoInfo[0].m_url);
+            Assert.Equal("http://v.example/c.mp4", back.m_listInfo[1].m_videoInfo[0].VideoLink[0].m_url);
         }
 
         [Fact]
@@ -128,6 +129,7 @@ namespace Program.Tests
         public void HexOperationsUndoEscapes()
         {
             Assert.Equal("a\u00e9/\"\\u0041", HexOperations.JSONDecode("a\\u00e9\\/\\\"\\\\u0041"));
+            Assert.Equal("a\nb\tc", HexOperations.JSONDecode("a\\nb\\tc"));
             Assert.Equal("http://x.example/a b", HexOperations.FromFacebookString("http\\u00253A\\/\\/x.example\\/a%20b"));
             string text = null;
             Assert.True(HexOperations.fromUTF8toString("41c3a9", ref text));

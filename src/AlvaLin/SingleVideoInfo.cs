@@ -119,6 +119,7 @@ namespace AlvaLin
         public List<QualityInfo> VideoLink
         {
             get { return m_videoLink; }
+            set { m_videoLink = value; }
         }
 
         #endregion

@@ -28,11 +28,11 @@ namespace ValriNo {
 		}
 
 		private static MatchEvaluator DecodeCharMatchEvaluator = m =>
-			m.Groups[1].Success ? ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString() : m.Value.Substring(1);
+			m.Groups[1].Success ? ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString() : Regex.Unescape(m.Value);
 
 		public static string JSONDecode(string str)
 		{
-			return Regex.Replace(str, @"\\(?:u([0-9a-fA-F]{4})|[/""\\])", DecodeCharMatchEvaluator);
+			return Regex.Replace(str, @"\\(?:u([0-9a-fA-F]{4})|[/""\\bfnrt])", DecodeCharMatchEvaluator);
 		}
 	}
 }
