@@ -30,7 +30,6 @@ namespace ValriNo.SupportedSite
             info.m_videoID = id;
             info.m_title = MetaContent(page, "og:title");
             info.m_thumbnail = MetaContent(page, "og:image");
-            page.AbstractInfo = info;
             return info;
         }
     }

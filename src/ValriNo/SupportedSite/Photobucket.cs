@@ -17,7 +17,6 @@ namespace ValriNo.SupportedSite
 	        SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(url, FormatType.mp4, false));
 	        info.m_title = MetaContent(page, "og:title");
 	        info.m_thumbnail = MetaContent(page, "og:image");
-	        page.AbstractInfo = info;
 	        return info;
 	    }
 	}

@@ -27,7 +27,6 @@ namespace ValriNo.SupportedSite
 			info.m_videoID = (string)details["permalinkId"];
 			info.m_title = (string)details["title"];
 			info.m_thumbnail = (string)details["highResImage"];
-			page.AbstractInfo = info;
 			return info;
 		}
 	}

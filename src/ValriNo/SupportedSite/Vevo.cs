@@ -26,7 +26,6 @@ namespace ValriNo.SupportedSite
 				return null;
 			info.m_title = MetaContent(page, "og:title");
 			info.m_thumbnail = MetaContent(page, "og:image");
-			page.AbstractInfo = info;
 			return info;
 		}
 	}

@@ -178,7 +178,7 @@ namespace ValriNo.SupportedSite
 
         private void SetFallbackQuality()
         {
-            // Uses the flvhd format with playListUrl as the least quality, so a FormatInfo is
+            // Uses the flvhd format with playListUrl as the least quality, so a SingleVideoInfo is
             // still produced for the page.
             var minQ = new QualityInfo(playListUrl, FormatType.flvhd, true);
             this.BestPossibleQuality = new SingleVideoInfo(pageUrl, minQ);
