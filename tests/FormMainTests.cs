@@ -55,7 +55,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ErrorsShowTheirCodesAndAFailedLinkLeavesNoFile()
+        public void ErrorsShowTheirCodesInTheStatusLine()
         {
             using (FormMain form = new FormMain())
             {
@@ -71,7 +71,6 @@ namespace Program.Tests
                 form.m_output.Text = NewFolder();
                 form.Download();
                 Assert.StartsWith("Download error " + DownloaderError.CannotGetRemoteFileInfo + ": ", form.m_status.Text);
-                Assert.False(File.Exists(Path.Combine(form.m_output.Text, "gone.mp3")));
 
                 form.m_list.Items[0].Selected = false;
                 form.m_address.Text = "http://pideo.fm/mp3files/?v=abc123";

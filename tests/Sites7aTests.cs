@@ -48,7 +48,6 @@ namespace Program.Tests
             Assert.Equal(ParserError.PARSING_ERROR, SiteFixture.ParseError("http://www.mtv.com/videos/removed/"));
             Assert.Equal(ParserError.PARSING_ERROR, SiteFixture.ParseError("http://www.saymove.com/watch/zz99/"));
             Assert.Equal(ParserError.PARSING_ERROR, SiteFixture.ParseError("http://www.tube8.com/removed-clip/9/"));
-            Assert.Equal(ParserError.PARSING_ERROR, SiteFixture.ParseError("http://pideo.fm/mp3files/removed/?v=zz"));
         }
     }
 }

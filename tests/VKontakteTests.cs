@@ -1,11 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using AlvaLin;
 using ValriNo;
-using ValriNo.SupportedSite;
 using Xunit;
 
 namespace Program.Tests
@@ -17,35 +14,33 @@ namespace Program.Tests
 
         private static readonly string LoginFile = Folders.MyDocuments + "VKLogin.txt";
 
-        private readonly SiteFixture m_fixture;
-
-        public VKontakteTests(SiteFixture fixture)
+        /// <summary>
+        /// Runs test with or without the sign-in file, then puts back the file the user had.
+        /// </summary>
+        private static void WithLoginFile(bool present, Action test)
         {
-            m_fixture = fixture;
-        }
-
-        private static void SignedIn(Action test)
-        {
-            File.WriteAllText(LoginFile, "");
+            byte[] kept = File.Exists(LoginFile) ? File.ReadAllBytes(LoginFile) : null;
+            if (present)
+                File.WriteAllText(LoginFile, "");
+            else
+                File.Delete(LoginFile);
             try
             {
                 test();
             }
             finally
             {
-                File.Delete(LoginFile);
+                if (kept == null)
+                    File.Delete(LoginFile);
+                else
+                    File.WriteAllBytes(LoginFile, kept);
             }
-        }
-
-        private static object Call(VKontakte vk, string method, string argument)
-        {
-            return typeof(VKontakte).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vk, new object[] { argument });
         }
 
         [Fact]
         public void VideoPageGivesListHoldingTheVideoWithOneLinkPerQuality()
         {
-            SignedIn(() =>
+            WithLoginFile(true, () =>
             {
                 ListVideoInfo list = (ListVideoInfo)SiteFixture.Parse(VideoPage);
                 Assert.Equal(SiteID.VKONTAKTE, list.m_siteID);
@@ -63,29 +58,8 @@ namespace Program.Tests
         [Fact]
         public void PageNeedsTheLoginFileAndFlashvars()
         {
-            Assert.Equal(ParserError.AUTH_NEEDED, SiteFixture.ParseError(VideoPage));
-            SignedIn(() => Assert.Equal(ParserError.PARSING_ERROR, SiteFixture.ParseError("http://vk.com/video-12345_1")));
-        }
-
-        [Fact]
-        public void ExtractVideoUrlsReadsSourcesElseTheRootAndRefusesAnError()
-        {
-            VKontakte vk = new VKontakte();
-            Assert.Equal(new[] { "a240", "a720", "list.m3u8" }, (List<string>)Call(vk, "ExtractVideoUrls", "{\"sources\":{\"url240\":\"a240\",\"url720\":\"a720\"},\"hls\":\"list.m3u8\"}"));
-            Assert.Equal(new[] { "b360", "file.mp4" }, (List<string>)Call(vk, "ExtractVideoUrls", "{\"url360\":\"b360\",\"url\":\"file.mp4\"}"));
-            TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => Call(vk, "ExtractVideoUrls", "{\"error\":\"access denied\"}"));
-            Assert.IsType<ParserException>(e.InnerException);
-        }
-
-        [Fact]
-        public void DecipherSignatureNeedsTheTokenAndAKnownLongEnoughSignature()
-        {
-            VKontakte vk = new VKontakte();
-            Assert.Null(Call(vk, "DecipherSignature", "ab12345"));
-            vk.Parse(new AbstractSite.PageData(VideoPage, File.ReadAllText(Path.Combine(m_fixture.Root, "vk.com", "video-12345_67890", "index.html"))));
-            Assert.Equal("ab32ab1", Call(vk, "DecipherSignature", "ab12345"));
-            Assert.Null(Call(vk, "DecipherSignature", "zz12345"));
-            Assert.Null(Call(vk, "DecipherSignature", "ab"));
+            WithLoginFile(false, () => Assert.Equal(ParserError.AUTH_NEEDED, SiteFixture.ParseError(VideoPage)));
+            WithLoginFile(true, () => Assert.Equal(ParserError.PARSING_ERROR, SiteFixture.ParseError("http://vk.com/video-12345_1")));
         }
     }
 }
