@@ -91,16 +91,16 @@ namespace ValriNo.SupportedSite
       jsonReq.ContentLength = 0;
       try
       {
-        var jsonResp = (HttpWebResponse)jsonReq.GetResponse();
-        var jsonStreams = new StreamReader(jsonResp.GetResponseStream());
-        var json = JObject.Parse(jsonStreams.ReadToEnd());
-        // Frees the connection for the next request.
-        jsonResp.Close();
-        // Only flashvars keys exactly three characters long count as qualities, one entry each;
+        JObject json;
+        using (var jsonResp = (HttpWebResponse)jsonReq.GetResponse())
+        using (var jsonStreams = new StreamReader(jsonResp.GetResponseStream()))
+          json = JObject.Parse(jsonStreams.ReadToEnd());
+        // Only flashvars keys exactly three characters long with a url count as qualities, one each;
         // key "720" reads "url720" from the JSON reply, else from flashvars, and gives "720P".
         foreach (var o in from pair in (IDictionary<string, JToken>)flashvars where (pair.Key.Length == 3) select pair)
         {
           var vurl = json["url" + o.Key] ?? flashvars["url" + o.Key];
+          if (vurl == null) continue;
           var nxtVideoInfo = new QualityInfo { m_format = FormatType.mp4 };
           videoInfo.m_title = json.Value<string>("md_title");
           videoInfo.m_url = page.Url;
