@@ -50,7 +50,7 @@ namespace Program.Tests
             Assert.Equal(SiteID.YOUKU_NET, info.m_siteID);
             Assert.Equal(FormatType.flvhd, info.VideoLink[0].m_format);
             Assert.True(info.VideoLink[0].m_isPlayList);
-            Assert.EndsWith("XNDU2Nzg5MA==.html", info.VideoLink[0].m_url);
+            Assert.EndsWith("XNDU2Nzg5MA==", info.VideoLink[0].m_url);
         }
 
         [Fact]

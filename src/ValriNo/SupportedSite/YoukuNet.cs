@@ -133,14 +133,15 @@ namespace ValriNo.SupportedSite
             // appended.
             int dIx = a.LastIndexOf("id_");
             if (dIx < 0) return;
-            // Appends everything after "id_", including any ".html" suffix or query.
+            // Appends everything after "id_", including any ".html" suffix or query; for a
+            // "/v_show/id_" address, the ".html" and what follows it are taken off again.
             playListUrl += a.Substring(dIx + 3);
             int subl = a.IndexOf("/v_show/id_");
-            if (subl == dIx - 10)
+            if (subl == dIx - 8)
             {
                 subl = a.IndexOf(".html", subl);
                 if (subl < 0) subl = a.Length;
-                playListUrl += a.Substring(dIx + 13);
+                playListUrl = playListUrl.Remove(playListUrl.Length - (a.Length - subl));
             }
         }
 
@@ -171,7 +172,7 @@ namespace ValriNo.SupportedSite
                 vIx = seeds[0].IndexOf('&', vIx + 5);
                 if (vIx >= 0)
                 {
-                    playListUrl = "http://v.youku.com" + playListUrl.Substring(vIx);
+                    playListUrl = "http://v.youku.com" + seeds[0].Substring(vIx);
                 }
             }
         }
