@@ -140,18 +140,20 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ListCellKeepsTextAndTrackBarDesignerFiltersAsWritten()
+        public void ListCellKeepsTextAndTrackBarDesignerDescribesTheControl()
         {
             Assert.Equal("Morning Song", new EXListViewSubItem("Morning Song").Text);
             DesignSurface surface = new DesignSurface(typeof(Form));
             IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
-            MACTrackBarDesigner designer = (MACTrackBarDesigner)host.GetDesigner(host.CreateComponent(typeof(DesignedTrackBar)));
+            IComponent trackBar = host.CreateComponent(typeof(DesignedTrackBar));
+            MACTrackBarDesigner designer = (MACTrackBarDesigner)host.GetDesigner(trackBar);
             IDictionary properties = new Hashtable();
             ((IDesignerFilter)designer).PostFilterProperties(properties);
             PropertyDescriptor mode = (PropertyDescriptor)properties["Mode"];
             Assert.Equal(typeof(int), mode.PropertyType);
             Assert.True(mode.IsBrowsable);
             Assert.Equal(typeof(Color), ((PropertyDescriptor)properties["TrackFillColor"]).PropertyType);
+            Assert.Equal(Orientation.Horizontal, ((PropertyDescriptor)properties["Orientation"]).GetValue(trackBar));
             Assert.Equal(24, properties.Count);
             Assert.Equal(SelectionRules.Visible | SelectionRules.Moveable, designer.SelectionRules);
         }
