@@ -4,7 +4,7 @@
  */
 namespace AlvaLin
 {
-    public enum RenmeZo
+    public enum TrackType
     {
         FM_TRACK_OTHER = 128,
         FM_TRACK_VIDEO = 16,

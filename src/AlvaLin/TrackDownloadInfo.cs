@@ -47,12 +47,12 @@ namespace AlvaLin
         /// <summary>
         /// Gets the original type of track
         /// </summary>
-        private RenmeZo _trackType;
+        private TrackType _trackType;
 
         /// <summary>
         /// Gets the original type of track
         /// </summary>
-        public RenmeZo TrackType
+        public TrackType TrackType
         {
             get { return _trackType; }
             set { _trackType = value; }
