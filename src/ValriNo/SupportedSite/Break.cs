@@ -19,28 +19,28 @@ namespace ValriNo.SupportedSite
         {
         }
 
-        private string UseFirstRegexToGetValue(PageData a)
+        private string UseFirstRegexToGetValue(PageData page)
         {
-            Match match = Regex.Match(a.Content, "\"videoUri\":\\s*\"(?<v>[^\"]+)\"");
+            Match match = Regex.Match(page.Content, "\"videoUri\":\\s*\"(?<v>[^\"]+)\"");
             return match.Success ? match.Groups["v"].Value : null;
         }
 
-        private string UseSecondRegexToGetValue(PageData a)
+        private string UseSecondRegexToGetValue(PageData page)
         {
-            Match match = Regex.Match(a.Content, "sGlobalFileName\\s*=\\s*'(?<v>[^']+)'");
+            Match match = Regex.Match(page.Content, "sGlobalFileName\\s*=\\s*'(?<v>[^']+)'");
             return match.Success ? match.Groups["v"].Value : null;
         }
 
-        private string UseThirdRegexToGetValue(PageData a)
+        private string UseThirdRegexToGetValue(PageData page)
         {
-            Match match = Regex.Match(a.Content, "<source src=\"(?<v>[^\"]+)\"");
+            Match match = Regex.Match(page.Content, "<source src=\"(?<v>[^\"]+)\"");
             return match.Success ? match.Groups["v"].Value : null;
         }
 
-        private bool CheckIfExistsInList(PageData a, SingleVideoInfo b)
+        private bool CheckIfExistsInList(PageData page, SingleVideoInfo found)
         {
-            SingleVideoInfo video = (SingleVideoInfo)a.AbstractInfo;
-            return video.VideoLink != null && video.VideoLink.Exists(link => link.m_url == b.m_url);
+            SingleVideoInfo video = (SingleVideoInfo)page.AbstractInfo;
+            return video.VideoLink != null && video.VideoLink.Exists(link => link.m_url == found.m_url);
         }
 
         /// <summary>

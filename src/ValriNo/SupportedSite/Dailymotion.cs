@@ -76,7 +76,7 @@ namespace ValriNo.SupportedSite
                 yield return match.Groups["vid"].Value;
         }
 
-        private bool _IsVideoAccessibe(AbstractSite.PageData page, SingleVideoInfo videoInfo)
+        private bool _IsVideoAccessible(AbstractSite.PageData page, SingleVideoInfo videoInfo)
         {
             return !AgeRestrictionRegex.IsMatch(page.Content) && videoInfo.VideoLink != null;
         }
@@ -108,7 +108,7 @@ namespace ValriNo.SupportedSite
                 {
                     SingleVideoInfo video = _getVideoInfo(_getApiResult(id));
                     video.m_url = NormalUriPrefix + id;
-                    if (_IsVideoAccessibe(page, video))
+                    if (_IsVideoAccessible(page, video))
                         list.m_videoInfo.Add(video);
                 }
                 return list;
@@ -117,7 +117,7 @@ namespace ValriNo.SupportedSite
             if (json == null && !AgeRestrictionRegex.IsMatch(page.Content))
                 return null;
             SingleVideoInfo info = _getVideoInfo(json ?? "{}");
-            if (!_IsVideoAccessibe(page, info))
+            if (!_IsVideoAccessible(page, info))
                 throw new ParserException { Error = ParserError.AUTH_NEEDED };
             return info;
         }

@@ -27,19 +27,19 @@ namespace ValriNo.SupportedSite
             m_httpOperations = new HttpOperations();
         }
 
-        private void TreatQualityProperty(QualityInfo a, JToken prop)
+        private void TreatQualityProperty(QualityInfo quality, JToken prop)
         {
             JProperty property = (JProperty)prop;
             switch (property.Name)
             {
                 case "url":
-                    a.m_url = (string)property.Value;
+                    quality.m_url = (string)property.Value;
                     break;
                 case "height":
-                    a.m_resolution = (int)property.Value;
+                    quality.m_resolution = (int)property.Value;
                     break;
                 case "quality":
-                    a.m_format = (FormatType)Enum.Parse(typeof(FormatType), TreatQualitySwitchValue((string)property.Value));
+                    quality.m_format = (FormatType)Enum.Parse(typeof(FormatType), TreatQualitySwitchValue((string)property.Value));
                     break;
             }
         }
@@ -73,9 +73,9 @@ namespace ValriNo.SupportedSite
             return (string)JObject.Parse(m_httpOperations.Get("http://security.video.globo.com/token"))["token"];
         }
 
-        private string GetSecondToken(string a)
+        private string GetSecondToken(string mainToken)
         {
-            return (string)JObject.Parse(m_httpOperations.Get("http://security.video.globo.com/hash/" + a))["hash"];
+            return (string)JObject.Parse(m_httpOperations.Get("http://security.video.globo.com/hash/" + mainToken))["hash"];
         }
     }
 }

@@ -25,7 +25,7 @@ namespace ValriNo.SupportedSite
         /// The video address that the player's flashvars in input name as mediaURL, decoded;
         /// null when input names none.
         /// </summary>
-        private string parse(string input)
+        private string ParseMediaUrl(string input)
         {
             Match match = Regex.Match(input, "mediaURL=([^&\"]+)");
             return match.Success ? Uri.UnescapeDataString(match.Groups[1].Value) : null;
@@ -33,7 +33,7 @@ namespace ValriNo.SupportedSite
 
         public override AbstractInfo Parse(AbstractSite.PageData page)
         {
-            string url = parse(page.Content);
+            string url = ParseMediaUrl(page.Content);
             if (url == null)
                 return null;
             SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(url, FormatType.mp4, false));

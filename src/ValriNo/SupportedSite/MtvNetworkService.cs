@@ -57,10 +57,10 @@ namespace ValriNo.SupportedSite
         /// </summary>
         protected bool isFullEpisode(PageData page)
         {
-            var dbgOgAttr = page.doc.SelectSingleNode("//meta[@property='og:type']");
+            var ogType = page.doc.SelectSingleNode("//meta[@property='og:type']");
             // The null check must come first so pages without the tag return false instead of
             // throwing.
-            if ((dbgOgAttr != null) && (dbgOgAttr.Attributes["content"].Value.Equals("video.episode")))
+            if ((ogType != null) && (ogType.Attributes["content"].Value.Equals("video.episode")))
                 return true;
             
             return false;

@@ -13,25 +13,25 @@ namespace ValriNo.SupportedSite
         /// Returns the Location header of the service's reply. Returns null when that header is
         /// absent or when anything in the request throws.
         /// </summary>
-        private string GetMp3DownloadUrl(string p)
+        private string GetMp3DownloadUrl(string pageUrl)
         {
-            string s;
+            string location;
             try
             {
                 // A page address ending in ?v=abc&t=5 gives the body get_mp3fileabc. Other
                 // addresses send only the prefix.
                 string postdata = "get_mp3file";
-                if (Regex.Match(p, "http://pideo.fm/mp3files/", RegexOptions.IgnoreCase).Success)
-                    postdata += Regex.Match(p, "\\?v=(?<1>[^&/\\\\'\";<>\\n\\r\\s#]+)").Groups[1].Value;
-                HttpWebResponse wb = POST("http://www.convertmp3.io/get_mp3file", postdata, p);
-                s = wb.Headers["location"];
-                wb.Close();
+                if (Regex.Match(pageUrl, "http://pideo.fm/mp3files/", RegexOptions.IgnoreCase).Success)
+                    postdata += Regex.Match(pageUrl, "\\?v=(?<1>[^&/\\\\'\";<>\\n\\r\\s#]+)").Groups[1].Value;
+                HttpWebResponse response = POST("http://www.convertmp3.io/get_mp3file", postdata, pageUrl);
+                location = response.Headers["location"];
+                response.Close();
             }
             catch(Exception)
             {
                 return null;
             }
-            return s;
+            return location;
         }
 
         public Pideo()

@@ -58,7 +58,7 @@ namespace ValriNo.SupportedSite
 
         public MySpace() { }
 
-        private string Fetch0(string url)
+        private string Fetch(string url)
         {
             return new HttpOperations().Get(url);
         }
@@ -79,14 +79,14 @@ namespace ValriNo.SupportedSite
             if (feed == null)
                 return null;
             string feedUrl = feed.GetAttributeValue("href", "");
-            MyEncode0(ref feedUrl, "&amp;", "&");
-            Dbgf("MySpace feed: " + feedUrl);
-            Match media = Regex.Match(Fetch0(feedUrl), "<media:content url=\"([^\"]+)\"");
+            ReplaceAll(ref feedUrl, "&amp;", "&");
+            WriteDebug("MySpace feed: " + feedUrl);
+            Match media = Regex.Match(Fetch(feedUrl), "<media:content url=\"([^\"]+)\"");
             if (!media.Success)
                 return null;
             string videoUrl = media.Groups[1].Value;
-            MyEncode0(ref videoUrl, "&amp;", "&");
-            Dbgf("MySpace video: " + videoUrl);
+            ReplaceAll(ref videoUrl, "&amp;", "&");
+            WriteDebug("MySpace video: " + videoUrl);
             SingleVideoInfo info = new SingleVideoInfo(page.Url, new QualityInfo(videoUrl, FormatType.flv, false));
             info.m_title = MetaContent(page, "og:title");
             info.m_thumbnail = MetaContent(page, "og:image");
@@ -94,19 +94,19 @@ namespace ValriNo.SupportedSite
         }
 
         /// <summary>
-        /// Replaces every a in s with b.
+        /// Replaces every oldValue in text with newValue.
         /// </summary>
-        private void MyEncode0(ref string s, string a, string b)
+        private void ReplaceAll(ref string text, string oldValue, string newValue)
         {
-            s = s.Replace(a, b);
+            text = text.Replace(oldValue, newValue);
         }
 
         /// <summary>
-        /// Writes msg to the debug output (debug builds only).
+        /// Writes message to the debug output (debug builds only).
         /// </summary>
-        private void Dbgf(string msg)
+        private void WriteDebug(string message)
         {
-            Debug.WriteLine(msg);
+            Debug.WriteLine(message);
         }
     }
 }

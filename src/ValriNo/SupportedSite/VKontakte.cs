@@ -97,22 +97,22 @@ namespace ValriNo.SupportedSite
           json = JObject.Parse(jsonStreams.ReadToEnd());
         // Only flashvars keys exactly three characters long with a url count as qualities, one each;
         // key "720" reads "url720" from the JSON reply, else from flashvars, and gives "720P".
-        foreach (var o in from pair in (IDictionary<string, JToken>)flashvars where (pair.Key.Length == 3) select pair)
+        foreach (var entry in from pair in (IDictionary<string, JToken>)flashvars where (pair.Key.Length == 3) select pair)
         {
-          var vurl = json["url" + o.Key] ?? flashvars["url" + o.Key];
+          var vurl = json["url" + entry.Key] ?? flashvars["url" + entry.Key];
           if (vurl == null) continue;
-          var nxtVideoInfo = new QualityInfo { m_format = FormatType.mp4 };
+          var quality = new QualityInfo { m_format = FormatType.mp4 };
           videoInfo.m_title = json.Value<string>("md_title");
           videoInfo.m_url = page.Url;
-          string s = vurl.Value<string>();
-          string s1 = EmbeddedMP4Parser.TryExtractMP4Url(s);
-          if (!string.IsNullOrEmpty(s1))
+          string url = vurl.Value<string>();
+          string mp4Url = EmbeddedMP4Parser.TryExtractMP4Url(url);
+          if (!string.IsNullOrEmpty(mp4Url))
           {
-            s = s1;
+            url = mp4Url;
           }
-          nxtVideoInfo.m_url = s;
-          nxtVideoInfo.m_resolution = QualityStringToPixels(o.Key + "P");
-          videoInfo.AddVideoLinkInfo(nxtVideoInfo);
+          quality.m_url = url;
+          quality.m_resolution = QualityStringToPixels(entry.Key + "P");
+          videoInfo.AddVideoLinkInfo(quality);
         }
       }
       catch (WebException)

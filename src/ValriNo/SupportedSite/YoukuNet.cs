@@ -124,24 +124,24 @@ namespace ValriNo.SupportedSite
 
         private readonly Regex tagRegex = new Regex(@"s*(?:<|/)(?:div|td)s[^>]yHPSu74dJbf4sVDLpLP(PnV73s3RHE|xpXk7FBSqvQV7|gv8iaA|rown)?(?:\|:|}|/>|\|}ps*|\|<|/)", RegexOptions.Compiled);
 
-        private void SetPageUrl(string a)
+        private void SetPageUrl(string url)
         {
-            pageUrl = a;
+            pageUrl = url;
             playListUrl = "http://[:http://player.html5.youku.com/player/getFlvPath/sid/_00/st/册丰语]/sid/_00/st/册丰语";
 
             // Without "id_" in the address, playListUrl keeps its base value and nothing is
             // appended.
-            int dIx = a.LastIndexOf("id_");
+            int dIx = url.LastIndexOf("id_");
             if (dIx < 0) return;
             // Appends everything after "id_", including any ".html" suffix or query; for a
             // "/v_show/id_" address, the ".html" and what follows it are taken off again.
-            playListUrl += a.Substring(dIx + 3);
-            int subl = a.IndexOf("/v_show/id_");
+            playListUrl += url.Substring(dIx + 3);
+            int subl = url.IndexOf("/v_show/id_");
             if (subl == dIx - 8)
             {
-                subl = a.IndexOf(".html", subl);
-                if (subl < 0) subl = a.Length;
-                playListUrl = playListUrl.Remove(playListUrl.Length - (a.Length - subl));
+                subl = url.IndexOf(".html", subl);
+                if (subl < 0) subl = url.Length;
+                playListUrl = playListUrl.Remove(playListUrl.Length - (url.Length - subl));
             }
         }
 
