@@ -10,11 +10,11 @@ namespace DictionaryEntries
     string Key { get; }
 
     [SpecialName]
-    void SetKey(string p0);
+    void SetKey(string key);
 
     object Value { get; }
 
     [SpecialName]
-    void SetValue(object p0);
+    void SetValue(object value);
   }
 }

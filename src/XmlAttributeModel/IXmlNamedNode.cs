@@ -15,12 +15,12 @@ namespace XmlAttributeModel
     string GetDisplayName();
 
     [SpecialName]
-    void SetNamespaceUri(string p0);
+    void SetNamespaceUri(string namespaceUri);
 
     [SpecialName]
     string GetNamespacePrefix();
 
     [SpecialName]
-    void SetNamespacePrefix(string p0);
+    void SetNamespacePrefix(string prefix);
   }
 }

@@ -8,8 +8,8 @@ namespace XmlElementModels
   /// </summary>
   internal interface IXmlElement : IXmlNode
   {
-    void AddChild(IXmlNode p0);
+    void AddChild(IXmlNode child);
 
-    string GetAttributeValue(string p0);
+    string GetAttributeValue(string name);
   }
 }

@@ -10,15 +10,15 @@ namespace XmlNodeBuilders
   /// </summary>
   internal interface IXmlNodeBuilder : IXmlNode
   {
-    IXmlNode CreateElement(string p0);
+    IXmlNode CreateElement(string name);
 
-    IXmlNode CreateAttribute(string p0);
+    IXmlNode CreateAttribute(string name);
 
-    IXmlNode CreateText(string p0);
+    IXmlNode CreateText(string text);
 
-    IXmlNode CreateComment(string p0);
+    IXmlNode CreateComment(string text);
 
-    IXmlNode CreateCData(string p0);
+    IXmlNode CreateCData(string text);
 
     /// <summary>
     /// A namespaced element takes three strings; a namespaced attribute takes two.
@@ -27,7 +27,7 @@ namespace XmlNodeBuilders
 
     IXmlNode CreateAttributeNs(string p0, string p1);
 
-    IXmlElement FindElement(string p0);
+    IXmlElement FindElement(string name);
 
     IXmlElement FindElement(string p0, string p1);
 

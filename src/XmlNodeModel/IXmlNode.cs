@@ -25,9 +25,9 @@ namespace XmlNodeModel
     string Value { get; }
 
     [SpecialName]
-    void SetPrefix(string p0);
+    void SetPrefix(string prefix);
 
-    IXmlNode AppendChild(IXmlNode p0);
+    IXmlNode AppendChild(IXmlNode child);
 
     [SpecialName]
     string GetNamespace();
