@@ -87,10 +87,10 @@ namespace Program.Tests
         public void BareCodeConvertsToErrorObject()
         {
             ParserError parser = ParserError.PARSING_ERROR;
-            DownloaderError downloader = 17u;
+            DownloaderError downloader = DownloaderError.CannotCreateDirectory;
             DetectorError detector = DetectorError.Namespace + 1;
             Assert.Equal(ParserError.PARSING_ERROR, parser.m_error);
-            Assert.Equal(17u, downloader.m_error);
+            Assert.Equal(DownloaderError.CannotCreateDirectory, downloader.m_error);
             Assert.Equal(DetectorError.Namespace + 1, detector.m_error);
         }
 

@@ -8,17 +8,17 @@ namespace AlvaLin
 		/// </summary>
 		public const uint Namespace = 16u;
 
-		public const uint UnknownError = 16u + 7u;
+		public const uint UnknownError = Namespace + 7u;
 
-		public const uint CannotGetRemoteFileInfo = 16u + 3u;
+		public const uint CannotGetRemoteFileInfo = Namespace + 3u;
 
-		public const uint CannotCreateDirectory = 16u + 1u;
+		public const uint CannotCreateDirectory = Namespace + 1u;
 
-		public const uint CannotOpenFile = 16u + 2u;
+		public const uint CannotOpenFile = Namespace + 2u;
 
-		public const uint NotEnoughFreeSpaceError = 16u + 6u;
+		public const uint NotEnoughFreeSpaceError = Namespace + 6u;
 
-		public const uint TrackDownloadParsingError = 16u + 5u;
+		public const uint TrackDownloadParsingError = Namespace + 5u;
 
 		public uint m_error;
 
