@@ -1,13 +1,11 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace JalriVio
 {
 	public class FileOperation
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool DeleteFile(string filePath)
 		{
 			try

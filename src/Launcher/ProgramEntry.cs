@@ -4,7 +4,6 @@ namespace Launcher
 {
     internal static class ProgramEntry
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [STAThread]
         private static void Main()
         {

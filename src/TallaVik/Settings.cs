@@ -9,13 +9,11 @@ namespace TallaVik
     {
         public string m_settingsPath;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Settings()
         {
             m_settingsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Program", "Settings.xml");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Setting ReadSettings()
         {
             if (!File.Exists(m_settingsPath))
@@ -24,7 +22,6 @@ namespace TallaVik
                 return (Setting)new XmlSerializer(typeof(Setting)).Deserialize(stream);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void WriteSettings(Setting setting)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(m_settingsPath));
@@ -49,7 +46,6 @@ namespace TallaVik
         public static string LASTPATH;
         public static string LASTFORMAT;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Setting()
         {
         }

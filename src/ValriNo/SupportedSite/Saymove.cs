@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 
 using AlvaLin;
@@ -16,38 +15,32 @@ namespace ValriNo.SupportedSite
 		/// </summary>
 		public override SiteID SiteID
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return global::AlvaLin.SiteID.SAYMOVE;
+				return SiteID.SAYMOVE;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public Saymove() : base(global::AlvaLin.SiteID.SAYMOVE)
+		public Saymove() : base(SiteID.SAYMOVE)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string DecodeText(string text)
 		{
 			return Uri.UnescapeDataString(text);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string GetValue(string text, string name)
 		{
 			Match match = Regex.Match(text, "\\b" + name + "\\s*:\\s*\"([^\"]*)\"");
 			return match.Success ? match.Groups[1].Value : null;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private string CleanText(string text)
 		{
 			return Regex.Replace(text, "(<[^>]*>|\\s)+", " ").Trim();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override AbstractInfo Parse(PageData page)
 		{
 			string file = GetValue(page.Content, "file");

@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
@@ -19,25 +18,21 @@ namespace ValriNo.SupportedSite
 		/// </summary>
 		public override SiteID SiteID
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return global::AlvaLin.SiteID.TUBE8_COM;
+				return SiteID.TUBE8_COM;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public Tube8() : base(global::AlvaLin.SiteID.TUBE8_COM)
+		public Tube8() : base(SiteID.TUBE8_COM)
 		{
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private long ToTimestamp(DateTime time)
 		{
 			return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override AbstractInfo Parse(PageData page)
 		{
 			string reply = null;
@@ -54,7 +49,6 @@ namespace ValriNo.SupportedSite
 			return info;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void RequestSource(string url, ref string htmlDocument, string refer)
 		{
 			using (WebClient client = new WebClient())
