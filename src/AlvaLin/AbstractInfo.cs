@@ -7,14 +7,6 @@ using System.Xml.Serialization;
 
 namespace AlvaLin
 {
-    #region
-
-    using System;
-
-    using AlvaLin;
-
-    #endregion
-
     /// <summary>
     /// XmlSerializer handles a member typed as AbstractInfo only for the subclasses listed here, so
     /// a new subclass needs its own XmlInclude.

@@ -6,12 +6,6 @@ using System.Collections.Generic;
 
 namespace AlvaLin
 {
-    #region
-
-    using System.Collections.Generic;
-
-    #endregion
-
     /// <summary>
     /// Episode list whose videos are SingleVideoInfo records held in m_videoInfo.
     /// </summary>

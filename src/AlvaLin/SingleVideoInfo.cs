@@ -9,14 +9,6 @@ using System.Xml.Serialization;
 
 namespace AlvaLin
 {
-    #region
-
-    using System;
-    using System.Collections.Generic;
-    using System.Drawing;
-
-    #endregion
-
     public class SingleVideoInfo : AbstractInfo
     {
         #region Constructors And Destructors

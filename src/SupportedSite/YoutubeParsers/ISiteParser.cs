@@ -1,8 +1,5 @@
 using AlvaLin;
 
-using DownloadInfo = AlvaLin.AbstractInfo;
-
-
 namespace SupportedSite.YoutubeParsers
 {
     public interface ISiteParser
