@@ -5,11 +5,11 @@ using Xunit;
 namespace Program.Tests
 {
     [Collection("sites")]
-    public class Sites6bTests
+    public class MetacafeMyVideoPhotobucketVeohVevoTests
     {
         private readonly SiteFixture m_fixture;
 
-        public Sites6bTests(SiteFixture fixture)
+        public MetacafeMyVideoPhotobucketVeohVevoTests(SiteFixture fixture)
         {
             m_fixture = fixture;
         }

@@ -4,7 +4,7 @@ using Xunit;
 namespace Program.Tests
 {
     [Collection("sites")]
-    public class Sites7bTests
+    public class NicoVideoMySpaceUrlFileYoukuNetTests
     {
         [Fact]
         public void NicoVideoReadsWatchData()

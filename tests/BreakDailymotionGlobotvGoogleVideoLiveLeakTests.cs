@@ -5,7 +5,7 @@ using Xunit;
 namespace Program.Tests
 {
     [Collection("sites")]
-    public class Sites6aTests
+    public class BreakDailymotionGlobotvGoogleVideoLiveLeakTests
     {
         [Fact]
         public void BreakPageGivesVideoWithItsLinkOnce()

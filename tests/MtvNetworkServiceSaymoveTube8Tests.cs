@@ -4,7 +4,7 @@ using Xunit;
 namespace Program.Tests
 {
     [Collection("sites")]
-    public class Sites7aTests
+    public class MtvNetworkServiceSaymoveTube8Tests
     {
         [Fact]
         public void MtvEpisodePageGivesVideoPerFeedEntryAndClipPageOneVideo()
