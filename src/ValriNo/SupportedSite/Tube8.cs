@@ -49,13 +49,13 @@ namespace ValriNo.SupportedSite
 			return info;
 		}
 
-		public static void RequestSource(string url, ref string htmlDocument, string refer)
+		public static void RequestSource(string url, ref string htmlDocument, string referer)
 		{
 			using (WebClient client = new WebClient())
 			{
 				client.Encoding = Encoding.UTF8;
 				client.Headers[HttpRequestHeader.UserAgent] = HttpUtils.UserAgent;
-				client.Headers[HttpRequestHeader.Referer] = refer;
+				client.Headers[HttpRequestHeader.Referer] = referer;
 				htmlDocument = client.DownloadString(url);
 			}
 		}
